@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class swipe : MonoBehaviour
+{
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class test : MonoBehaviour
+{
+	
+	public virtual void Main()
+	{
+	}
+}

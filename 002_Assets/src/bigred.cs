@@ -1,0 +1,147 @@
+using System;
+using PathologicalGames;
+using UnityEngine;
+using System.Collections;
+
+[Serializable]
+public class bigred : MonoBehaviour
+{
+	private int rr;
+	private GameObject foundegg;
+	private float nextUsage;
+	public Transform zapper;
+	public AudioClip redshoot;
+	public Transform _transform;
+	public Color[] colors;
+	public int randomNumber;
+	public int myhealth;
+	public AudioClip landonground;
+
+	public bigred ()
+	{
+		this.colors = new Color[2];
+		this.randomNumber = (int) 1;
+		this.myhealth = 16;
+	}
+
+	public virtual IEnumerator OnTriggerEnter (Collider theCollision)
+	{
+		var gg = theCollision.gameObject.tag;
+		switch (gg) {
+		case "bullet1":
+		case "bullet2":
+		case "bullet3":
+		case "bullet4":
+		case "bullet5":
+		case "laser":
+		case "bulletshieldprobe":
+		case "bullet6":
+		case "bullet7":
+		case "bullet8":
+		case "bullet9":
+			this.renderer.material.color = this.colors [0];
+			this._transform.localScale = this._transform.localScale + new Vector3 (0.1f, 0.1f, 0.1f);
+			yield return new WaitForSeconds (0.03f);
+			this.renderer.material.color = this.colors [1];
+			this._transform.localScale = this._transform.localScale - new Vector3 (0.1f, 0.1f, 0.1f);
+			break;
+		}
+	}
+
+	public virtual void OnSpawned ()
+	{
+		this.renderer.material.color = this.colors [1];
+		this.myhealth = 128;
+		this._transform = this.transform;
+		this.rr = UnityEngine.Random.Range (20, 40);
+		this.foundegg = GameObject.FindWithTag ("egg");
+		gm.gbadguys++;
+		this.rr = (int) (this.rr / 10f);
+		this.nextUsage = Time.time + this.rr * 2;
+	}
+
+	public virtual void FixedUpdate ()
+	{
+		bool f = true;
+		this._transform.LookAt (this.foundegg.transform);
+		if (Time.time > this.nextUsage) {
+			StartCoroutine_Auto (this.shoot ());
+			int u = UnityEngine.Random.Range (1, 10);
+			this.nextUsage = Time.time + 2.0f + (u / 2);
+		}
+		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy == f) {
+			gm.gdeadguys++;
+			if (gm.gdeadguys == gm.gbadguys)
+				gm.gbuildlevel = 1;
+			gm.instance.doscore (2000);
+			PathologicalGames.PoolManager.Pools ["mainspawnpool"].Despawn (this._transform);
+		}
+	}
+
+	public virtual IEnumerator shoot ()
+	{
+		if (gm.galive == 0)
+			yield break;
+		
+		this.audio.PlayOneShot (this.redshoot, 0.8f);
+		var distance = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
+		int dd = UnityEngine.Random.Range (1, 10);
+		var shootangle = this._transform.rotation.eulerAngles.y;
+		Transform c2 = PathologicalGames.PoolManager.Pools ["mainspawnpool"].Spawn (this.zapper, this._transform.position, Quaternion.identity);
+		float yy = this._transform.position.y + (float) 4;
+		float by;
+		var a = by = yy;
+		var fp = c2.transform.position;
+		fp.y = by = a;
+		var @do = c2.transform.position = fp;
+		c2.rigidbody.velocity = Vector3.zero;
+		c2.Rotate (-60, shootangle, 0);
+		c2.rigidbody.AddForce (c2.forward * (distance * (10000 + dd * 300 + (100 / distance) * 1200)));
+		yield return new WaitForSeconds (0.2f);
+		distance = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
+		dd = UnityEngine.Random.Range (1, 10);
+		shootangle = this._transform.rotation.eulerAngles.y;
+		c2 = PathologicalGames.PoolManager.Pools ["mainspawnpool"].Spawn (this.zapper, this._transform.position, Quaternion.identity);
+		yy = this._transform.position.y + (float) 4;
+		float jj;
+		var f = jj = yy;
+		var lp = c2.transform.position;
+		lp.y = jj = f;
+		var on = c2.transform.position = lp;
+		c2.rigidbody.velocity = Vector3.zero;
+		c2.Rotate (-60, shootangle, 0);
+		c2.rigidbody.AddForce (c2.forward * (distance * (10000 + dd * 300 + (100 / distance) * 1200)));
+		yield return new WaitForSeconds (0.2f);
+		distance = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
+		dd = UnityEngine.Random.Range (1, 10);
+		shootangle = this._transform.rotation.eulerAngles.y;
+		c2 = PathologicalGames.PoolManager.Pools ["mainspawnpool"].Spawn (this.zapper, this._transform.position, Quaternion.identity);
+		yy = this._transform.position.y + (float) 4;
+		float up;
+		var r = up = yy;
+		var uq = c2.transform.position;
+		uq.y = up = r;
+		var ur = c2.transform.position = uq;
+		c2.rigidbody.velocity = Vector3.zero;
+		c2.Rotate (-60, shootangle, 0);
+		c2.rigidbody.AddForce (c2.forward * (distance * (10000 + dd * 300 + (100 / distance) * 1200)));
+		yield return new WaitForSeconds (0.2f);
+		distance = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
+		dd = UnityEngine.Random.Range (1, 10);
+		shootangle = this._transform.rotation.eulerAngles.y;
+		c2 = PathologicalGames.PoolManager.Pools ["mainspawnpool"].Spawn (this.zapper, this._transform.position, Quaternion.identity);
+		yy = this._transform.position.y + (float) 4;
+		float uw;
+		var w = uw = yy;
+		var ux = c2.transform.position;
+		ux.y = uw = w;
+		var uy = c2.transform.position = ux;
+		c2.rigidbody.velocity = Vector3.zero;
+		c2.Rotate (-60, shootangle, 0);
+		c2.rigidbody.AddForce (c2.forward * (distance * (10000 + dd * 300 + (100 / distance) * 1200)));
+	}
+
+	public virtual void Main ()
+	{
+	}
+}
