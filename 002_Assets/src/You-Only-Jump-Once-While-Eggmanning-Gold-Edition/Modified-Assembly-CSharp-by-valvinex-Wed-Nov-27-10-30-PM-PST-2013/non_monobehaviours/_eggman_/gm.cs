@@ -1575,6 +1575,135 @@ public partial class gm : UnityEngine.MonoBehaviour {
         this.makestuff(this.weapon2, (System.Int32)1, (System.Single)((System.Single)gm.worldx * -1), (System.Single)gm.worldx, (float)0, (float)0, (System.Int32)(-10), (System.Int32)10, (float)0, (float)0, (float)0);
         this.makestuff(this.humanoid1, (System.Int32)10, (System.Single)((System.Single)gm.worldx * -1), (System.Single)gm.worldx, (float)0, (float)0, (System.Int32)(-10), (System.Int32)10, (float)0, (float)0, (float)0);
     }
+    public virtual void reinitializevariables() {
+        gm.gscore = (System.Int32)0;
+        gm.glevelscore = (System.Int32)0;
+        gm.gchainscore = (System.Int32)0;
+        gm.glevelchain = (System.Int32)0;
+        gm.glives = (System.Int32)3;
+        gm.health = (float)16;
+        gm.power = (float)80;
+        gm.freemancount = (System.Int32)0;
+        gm.bonusamount = (System.Int32)0;
+        gm.shieldon = (System.Int32)0;
+        gm.bulletshieldval = (System.Int32)0;
+        gm.gbadguys = (System.Int32)0;
+        gm.gdeadguys = (System.Int32)0;
+        this.timer = (float)0;
+        gm.speed = (float)1;
+        this.bulletshieldobj.SetActive(false);
+        this.demostuff.SetActive(false);
+        this.demobackdrop.SetActive(false);
+        this.resetweapons();
+        this.resetcamera();
+        this.tmscore.text = ("" + gm.gscore);
+        this.dochain();
+        this.updatemancount();
+        this.eggscript.healthcheck();
+        gm.gonextlevel = (System.Int32)1;
+    }
+    public virtual System.Collections.IEnumerator buildwave() {
+        if ((System.Boolean)this.wavereportmenu.activeSelf) {
+            yield return new UnityEngine.WaitForSeconds((float)3);
+            this.wavereportmenu.SetActive(false);
+        }
+        ++gm.gwave;
+        gm.gbadguys = (System.Int32)0;
+        gm.gdeadguys = (System.Int32)0;
+        gm.glevelscore = (System.Int32)0;
+        gm.glevelchain = (System.Int32)0;
+        gm.gchainscore = (System.Int32)0;
+        gm.bonusamount = (System.Int32)0;
+        this.timer = (float)0;
+        this.wavetext.SetActive(true);
+        ((UnityEngine.TextMesh)this.wavetext.GetComponent<UnityEngine.TextMesh>()).text = ("Wave " + gm.gwave);
+        this.wavetextdesc.SetActive(true);
+        ((UnityEngine.TextMesh)this.wavetextdesc.GetComponent<UnityEngine.TextMesh>()).text = ("Level " + gm.gwave + " of 50");
+        this.theegg.position = this.eggstart;
+        PathologicalGames.PoolManager.Pools[(System.String)"explosionpool"].Spawn(this.spawnblast, this.eggstart, UnityEngine.Quaternion.identity);
+        this.StartCoroutine(this.eggscript.droplight());
+        this.makestuff(this.deadcube, (System.Int32)(gm.gwave % 3), (System.Single)((System.Single)gm.worldx * -1), (System.Single)gm.worldx, (float)0, (float)0, (System.Int32)(-10), (System.Int32)10, (float)0, this.deadcube.localScale.y / (float)2, (float)0);
+        if ((System.Boolean)(gm.gwave == (System.Int32)17 || gm.gwave == (System.Int32)27 || gm.gwave == (System.Int32)37 || gm.gwave == (System.Int32)47))
+            this.dorandomsame();
+        else {
+            UnityEngine.Transform[] enemies = new UnityEngine.Transform[] { this.badcube, this.barley, this.banana, this.springy, this.bart, this.orbiter, this.springa, this.springb, this.springc, this.asteroid, this.nanosludge, this.bigred };
+            this.makestuff(enemies[(System.Int32)((gm.gwave - 1) % enemies.Length)], (System.Int32)(2 + gm.gwave / 2), (System.Single)((System.Single)gm.worldx * -1), (System.Single)gm.worldx, (float)0, (float)0, (System.Int32)(-10), (System.Int32)10, (float)0, (float)0, (float)0);
+        }
+        if ((System.Boolean)(gm.gbadguys == (System.Int32)0))
+            this.makestuff(this.badcube, (System.Int32)1, (System.Single)((System.Single)gm.worldx * -1), (System.Single)gm.worldx, (float)0, (float)0, (System.Int32)(-10), (System.Int32)10, (float)0, (float)0, (float)0);
+        this.dorandompowerup();
+        gm.galive = (System.Int32)1;
+    }
+    public virtual void dowavereport() {
+        if ((System.Boolean)(gm.opendemo == (System.Int32)1)) {
+            this.dorandom();
+            return;
+        }
+        gm.galive = (System.Int32)0;
+        System.String level = ("" + gm.gwave);
+        if ((System.Boolean)(gm.glevelscore > UnityEngine.PlayerPrefs.GetInt((System.String)("levelscore" + level)))) {
+            UnityEngine.PlayerPrefs.SetInt((System.String)("levelscore" + level), (System.Int32)gm.glevelscore);
+            this.dolevelscores((System.Int32)gm.gwave, (System.Int32)gm.glevelscore);
+        }
+        if ((System.Boolean)(!UnityEngine.PlayerPrefs.HasKey((System.String)("leveltime" + level)) || this.timer < UnityEngine.PlayerPrefs.GetFloat((System.String)("leveltime" + level))))
+            UnityEngine.PlayerPrefs.SetFloat((System.String)("leveltime" + level), (System.Single)this.timer);
+        if ((System.Boolean)(gm.glevelchain > UnityEngine.PlayerPrefs.GetInt((System.String)("levelchain" + level))))
+            UnityEngine.PlayerPrefs.SetInt((System.String)("levelchain" + level), (System.Int32)gm.glevelchain);
+        this.wavereportmenu.SetActive(true);
+        ((UnityEngine.TextMesh)this.reportlevelscoretext.GetComponent<UnityEngine.TextMesh>()).text = ("" + gm.glevelscore);
+        ((UnityEngine.TextMesh)this.reportleveltimetext.GetComponent<UnityEngine.TextMesh>()).text = ((System.Single)this.timer).ToString((System.String)"f2");
+        ((UnityEngine.TextMesh)this.reportlevelchaintext.GetComponent<UnityEngine.TextMesh>()).text = ("" + gm.glevelchain);
+        ((UnityEngine.TextMesh)this.levelnumberreport.GetComponent<UnityEngine.TextMesh>()).text = ("Level " + level);
+        System.Single rating = (System.Single)gm.glevelscore / (System.Single)gm.ratingarray[(System.Int32)(gm.gwave - 1)] * (float)100;
+        ((UnityEngine.TextMesh)this.ratinglevelreport.GetComponent<UnityEngine.TextMesh>()).text = (rating.ToString((System.String)"f2") + "%");
+        ++gm.gtough;
+        if ((System.Boolean)(gm.gtough > UnityEngine.PlayerPrefs.GetInt((System.String)"gtough")))
+            UnityEngine.PlayerPrefs.SetInt((System.String)"gtough", (System.Int32)gm.gtough);
+        gm.gonextlevel = (System.Int32)1;
+    }
+    public virtual System.Collections.IEnumerator wedied() {
+        gm.galive = (System.Int32)0;
+        --gm.glives;
+        this.updatemancount();
+        gm.health = (float)16;
+        this.theegg.position = new UnityEngine.Vector3((float)0, (float)-10, (float)0);
+        yield return new UnityEngine.WaitForSeconds((float)2);
+        if ((System.Boolean)(gm.opendemo == (System.Int32)1))
+            yield break;
+        if ((System.Boolean)(gm.glives > (System.Int32)0)) {
+            this.theegg.position = this.eggstart;
+            this.eggscript.healthcheck();
+            gm.galive = (System.Int32)1;
+        } else {
+            if ((System.Boolean)(gm.glevelchain > gm.gchainleader))
+                gm.gchainleader = (System.Int32)gm.glevelchain;
+            if ((System.Boolean)(gm.gchainleader > UnityEngine.PlayerPrefs.GetInt((System.String)"gchainleader")))
+                UnityEngine.PlayerPrefs.SetInt((System.String)"gchainleader", (System.Int32)gm.gchainleader);
+            if ((System.Boolean)(gm.gtribbleleader > UnityEngine.PlayerPrefs.GetInt((System.String)"gtribbleleader")))
+                UnityEngine.PlayerPrefs.SetInt((System.String)"gtribbleleader", (System.Int32)gm.gtribbleleader);
+            if ((System.Boolean)(gm.gtough > UnityEngine.PlayerPrefs.GetInt((System.String)"gtough")))
+                UnityEngine.PlayerPrefs.SetInt((System.String)"gtough", (System.Int32)gm.gtough);
+            this.gameover();
+        }
+    }
+    public virtual void doopendemo() {
+        gm.opendemo = (System.Int32)1;
+        gm.galive = (System.Int32)0;
+        this.destroyall();
+        this.hidemenu();
+        this.wavereportmenu.SetActive(false);
+        this.startmenu.SetActive(true);
+        this.demostuff.SetActive(true);
+        this.demobackdrop.SetActive(true);
+        UnityEngine.Time.timeScale = (float)1;
+        gm.gbadguys = (System.Int32)0;
+        gm.gdeadguys = (System.Int32)0;
+        this.theegg.position = this.eggstart;
+        PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn(this.theshield, this.eggstart, UnityEngine.Quaternion.identity);
+        gm.speed = (float)1;
+        this.dorandom();
+        gm.galive = (System.Int32)1;
+    }
     public virtual void Main() {
         gm.weaponlist[(System.Int32)0] = (System.Int32)1;
         gm.weaponlist[(System.Int32)1] = (System.Int32)0;

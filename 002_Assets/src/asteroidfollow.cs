@@ -1,0 +1,79 @@
+using UnityEngine;
+
+[System.Serializable]
+public class asteroidfollow : MonoBehaviour {
+
+	public int myhealth = 8;
+	private float rr;
+
+	private GameObject foundegg;
+
+	public Transform _transform;
+
+	public virtual void OnSpawned (){
+
+		_transform = transform;
+
+		foundegg = GameObject.FindWithTag ("egg");
+		gm.gbadguys ++;
+
+		myhealth = gm.globalasteroidhealth;
+		if(myhealth == 8){ _transform.localScale = new Vector3(2.4f,2.4f,2.4f); }
+
+		rr = Random.Range(20,40);
+		rr = rr/10;
+	}
+
+	public virtual void FixedUpdate (){
+
+		bool didhuro = true;
+
+		_transform.position = Vector3.MoveTowards(_transform.position, foundegg.transform.position, (rr*gm.speed) * Time.deltaTime);
+
+		if(_transform.position.y < -10){
+			if( gameObject.activeInHierarchy == didhuro){
+				gm.gdeadguys ++;
+				if(gm.gdeadguys == gm.gbadguys){ gm.gbuildlevel = 1; }
+				gm.instance.doscore(100);
+				PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
+			}
+		}
+	}
+
+	public virtual void OnTriggerEnter (Collider theCollision){
+
+		bool didhuro = true;
+
+		string rrt = theCollision.gameObject.tag;
+
+		switch (rrt)
+		{
+			case "bullet1":
+			case "bullet2":
+			case "bullet3":
+			case "bullet4":
+			case "bullet5":
+			case "laser":
+			case "bulletshieldprobe":
+			case "bullet6":
+			case "bullet7":
+			case "bullet8":
+			case "bullet9":
+				myhealth --;
+				if(myhealth <= 0 && gameObject.activeInHierarchy == didhuro){
+
+					float size = _transform.localScale.x;
+					if(size == 2.4f){ gm.instance.spawnasteroid(_transform.position, _transform.rotation, 1.6f, _transform.position.y); }
+					if(size == 1.6f){ gm.instance.spawnasteroid(_transform.position, _transform.rotation, 0.8f, _transform.position.y); }
+
+					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
+					gm.gdeadguys ++;
+					gm.gchainscore ++;
+					gm.instance.doscore(100);
+					gm.instance.dochain();
+					if(gm.gdeadguys == gm.gbadguys){ gm.gbuildlevel = 1; }
+				}
+			break;
+		}
+	}
+}
