@@ -217,9 +217,13 @@ namespace UnityEngine
 			}
 		}
 
+		// As Unity does, a collider's messages go to its own object and to the body it is attached to (a parent's Rigidbody).
 		static void Message(GameObject go, string name, object arg)
 		{
 			foreach (var mb in go.components.OfType<MonoBehaviour>().ToList()) Send(mb, name, arg);
+			Transform body = go.transform;
+			while (body != null && body.rigidbody == null) body = body.parent;
+			if (body != null && body != go.transform) Message(body.gameObject, name, arg);
 		}
 
 		/// <summary>Instantiate: the object, its components and children; fields copied, references to the original's own parts pointed at the copy's.</summary>

@@ -24,6 +24,7 @@ namespace UnityEngine
 			return original is Component c ? clone.GetComponent(c.GetType()) : clone;
 		}
 
+		public static T[] FindObjectsOfType<T>() where T : Component => Engine.objects.SelectMany(o => o.GetComponents<T>()).ToArray();
 		public static void Destroy(Object obj) { if (obj != null) Engine.destroyQueue.Add(obj); }
 		public override string ToString() => name;
 	}
@@ -58,6 +59,7 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c));
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
+		public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
 		public Component AddComponent(Type type)

@@ -32,7 +32,7 @@ public IEnumerator On_TouchUp(Gesture gesture) {
 if(gm.opendemo == 1){
 gm.instance.audio.Stop();
 audio.PlayOneShot(clickysound,0.5f);
-gm.instance.doopendemo();
+StartCoroutine(doabove());
 }else{
 
 
