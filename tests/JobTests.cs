@@ -209,7 +209,7 @@ public class MoreJobTests
 		Transform springb = Make(Gm.springb, 3, 0, "springb");
 		Run("frames 60");
 		Assert.True(gm.health < 16);
-		Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.gameObject.tag == "springbbomb"));
+		Assert.Contains(UnityEngine.Object.FindObjectsOfType<Transform>(), t => t.gameObject.tag == "springbbomb");
 	}
 
 	[Fact]

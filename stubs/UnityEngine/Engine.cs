@@ -49,6 +49,7 @@ namespace UnityEngine
 
 		internal static void Activated(GameObject go, bool active)
 		{
+			if (!active) contacts.RemoveWhere(p => p.Item1.gameObject == go || p.Item2.gameObject == go);
 			foreach (var mb in go.components.OfType<MonoBehaviour>().ToList())
 			{
 				if (loading) break;
