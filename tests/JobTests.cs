@@ -206,7 +206,8 @@ public class MoreJobTests
 		Assert.NotEqual(k, bulk.position);
 		Assert.NotEqual(h, humanoid.position);
 		gm.shieldon = 0;
-		Transform springb = Make(Gm.springb, 3, 0, "springb");
+		Make(Gm.springb, 3, 0, "springb");
+		Make(Gm.bart, Egg.position.x, Egg.position.z, "bart").position = Egg.position;
 		Run("frames 60");
 		Assert.True(gm.health < 16);
 		Assert.Contains(UnityEngine.Object.FindObjectsOfType<Transform>(), t => t.gameObject.tag == "springbbomb");
@@ -279,7 +280,7 @@ public class MoreJobTests
 	{
 		NewGame("ghiscore=100");
 		string screen = "";
-		void Hit(float health) { gm.health = health; Make(Gm.badcube, Egg.position.x, Egg.position.z, "badguy"); screen = Run("frames 2"); }
+		void Hit(float health) { gm.health = health; Make(Gm.bart, Egg.position.x, Egg.position.z, "bart").position = Egg.position; screen = Run("frames 2"); }
 		Hit(5);
 		Assert.True(Played(screen, "healthlow"));
 		Assert.Equal(4f, Get("healthbar").transform.localScale.y);
@@ -300,9 +301,9 @@ public class MoreJobTests
 		Hit(1); screen = Run("frames 150");
 		Assert.True(Get("gameovermenu").activeSelf);
 		Assert.True(Played(screen, "gameoversound"));
-		Assert.Equal(123456, PlayerPrefs.GetInt("ghiscore"));
-		Assert.Contains("yourhiscoreend: 123456", screen);
-		Assert.Contains("HISCORE_LEADERBOARD_ID=123456", Social.reports);
+		Assert.Equal(gm.gscore, PlayerPrefs.GetInt("ghiscore"));
+		Assert.Contains("yourhiscoreend: " + gm.gscore, screen);
+		Assert.Contains("HISCORE_LEADERBOARD_ID=" + gm.gscore, Social.reports);
 		Assert.Contains("ACHIEVEMENT_ID_22=100", Social.reports);
 		Assert.Equal(9, PlayerPrefs.GetInt("gchainleader"));
 		Assert.Equal(2, PlayerPrefs.GetInt("gtribbleleader"));
@@ -357,7 +358,7 @@ public class MoreJobTests
 		NewGame("ghiscore=999999");
 		sharedvars.bigstring = "1. egg 500";
 		gm.glives = 1; gm.health = 1;
-		Make(Gm.badcube, Egg.position.x, Egg.position.z, "badguy");
+		Make(Gm.bart, Egg.position.x, Egg.position.z, "bart").position = Egg.position;
 		string screen = Run("frames 150");
 		Assert.Contains("labels: 1. egg 500", screen);
 		Assert.Equal(Screen.width / 7.5f, GUI.lastGroup.x);

@@ -59,7 +59,7 @@ public class RuleTests
 	{
 		NewGame();
 		gm.glives = 1; gm.health = 1;
-		Make(Gm.badcube, Egg.position.x, Egg.position.z, "badguy");
+		Make(Gm.bart, Egg.position.x, Egg.position.z, "bart").position = Egg.position;
 		Run("frames 2", "tap quit", "frames 150");
 		Assert.Equal(1, gm.opendemo);
 		Assert.False(Get("gameovermenu").activeSelf);

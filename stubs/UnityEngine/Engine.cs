@@ -175,16 +175,17 @@ namespace UnityEngine
 		{
 			float dt = Time.deltaTime;
 			var colliders = objects.Where(o => o.activeInHierarchy).Select(o => o.collider).Where(c => c != null).ToList();
-			var solids = colliders.Where(c => !c.isTrigger && c.rigidbody == null).ToList();
+			var solids = colliders.Where(c => !c.isTrigger && (c.rigidbody == null || !c.rigidbody.isKinematic)).ToList();
 			foreach (var body in colliders.Select(c => c.rigidbody).Where(b => b != null && !b.isKinematic).ToList())
 			{
 				if (body.useGravity) body.velocity += new Vector3(0, -9.81f, 0) * dt;
 				body.transform.position += body.velocity * dt;
+				// pushed out of what it can't pass through: colliders with no body or a moving one
 				Collider me = body.collider;
 				if (me.isTrigger) continue;
 				foreach (var solid in solids)
 				{
-					if (ignoredLayers.Contains((me.gameObject.layer, solid.gameObject.layer))) continue;
+					if (solid == me || ignoredLayers.Contains((me.gameObject.layer, solid.gameObject.layer))) continue;
 					var a = Box(me); var b = Box(solid);
 					if (!Touch(a, b, 0)) continue;
 					float px = Math.Min(a.max.x - b.min.x, b.max.x - a.min.x), py = Math.Min(a.max.y - b.min.y, b.max.y - a.min.y), pz = Math.Min(a.max.z - b.min.z, b.max.z - a.min.z);
