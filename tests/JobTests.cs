@@ -195,9 +195,11 @@ public class MoreJobTests
 		Transform bart = Make(Gm.bart, 0, 10, "bart");
 		Transform bulk = Make(Gm.bulk, 15, 10, "bulk");
 		Transform humanoid = Make(Gm.humanoid1, -15, 10, "humanoid1");
+		Transform rock = Make(Gm.asteroid, -15, -10, "asteroid");
 		Vector3 o = orbiter.position, b = bart.position, k = bulk.position, h = humanoid.position;
 		Run("frames 600");
 		Assert.True(Vector3.Distance(red.position, Egg.position) < far);
+		Assert.True(Vector3.Distance(rock.position, Egg.position) < 10);
 		Assert.Equal(16f, gm.health);
 		var shots = UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.gameObject.tag).ToList();
 		Assert.Empty(new[] { "bananabomb", "zapper", "springabullet", "springcmissle", "bullet9" }.Except(shots));

@@ -117,7 +117,7 @@ namespace UnityEngine
 		};
 
 		/// <summary>Runs later in game time (PoolManager's timed despawns).</summary>
-		public static void Later(float seconds, Action action) => timers.Add((Time.time + seconds, action));
+		internal static void Later(float seconds, Action action) => timers.Add((Time.time + seconds, action));
 
 		static List<MonoBehaviour> Live() => objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(m => m.enabled).ToList();
 
