@@ -63,10 +63,8 @@ public class RuleTests
 		Run("frames 2", "tap quit", "frames 150");
 		Assert.Equal(1, gm.opendemo);
 		Assert.False(Get("gameovermenu").activeSelf);
-		Assert.Equal(eggstartY, Egg.position.y, 1);
+		Assert.Equal(Gm.eggstart.y, Egg.position.y, 1);
 	}
-
-	const float eggstartY = 0.5f;
 
 	[Fact]
 	public void Mod1_makes_the_weapon_longer_then_faster_then_double_then_serves_the_next_weapon()

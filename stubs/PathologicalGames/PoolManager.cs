@@ -50,18 +50,15 @@ namespace PathologicalGames
 
 		public Transform Spawn(Transform prefab, Vector3 position, Quaternion rotation) => SpawnObject(prefab.gameObject, position, rotation).transform;
 
-		public ParticleSystem Spawn(ParticleSystem prefab, Vector3 position, Quaternion rotation)
-		{
-			GameObject go = SpawnObject(prefab.gameObject, position, rotation);
-			Despawn(go.transform, prefab.duration);
-			return go.GetComponent<ParticleSystem>();
-		}
+		public ParticleSystem Spawn(ParticleSystem prefab, Vector3 position, Quaternion rotation) => SpawnEffect(prefab, prefab.duration, position, rotation);
+		public ParticleEmitter Spawn(ParticleEmitter prefab, Vector3 position, Quaternion rotation) => SpawnEffect(prefab, prefab.duration, position, rotation);
 
-		public ParticleEmitter Spawn(ParticleEmitter prefab, Vector3 position, Quaternion rotation)
+		// A particle instance goes back to the pool when its duration ends.
+		T SpawnEffect<T>(T prefab, float duration, Vector3 position, Quaternion rotation) where T : Component
 		{
 			GameObject go = SpawnObject(prefab.gameObject, position, rotation);
-			Despawn(go.transform, prefab.duration);
-			return go.GetComponent<ParticleEmitter>();
+			Despawn(go.transform, duration);
+			return go.GetComponent<T>();
 		}
 
 		public void Despawn(Transform instance)

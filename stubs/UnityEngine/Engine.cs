@@ -249,10 +249,10 @@ namespace UnityEngine
 			go.activeSelf = parent == null || source.activeSelf;
 			map[source] = go;
 			map[source.transform] = go.transform;
+			if (parent != null) go.transform.parent = parent;
 			go.transform.lp = source.transform.lp;
 			go.transform.lr = source.transform.lr;
 			go.transform.localScale = source.transform.localScale;
-			if (parent != null) { go.transform.parent = parent; go.transform.lp = source.transform.lp; go.transform.lr = source.transform.lr; }
 			foreach (var c in source.components.Where(c => !(c is Transform)))
 			{
 				var n = (Component)Activator.CreateInstance(c.GetType());
