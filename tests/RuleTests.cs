@@ -7,6 +7,14 @@ using static Play;
 public class RuleTests
 {
 	[Fact]
+	public void Cubes_knocked_away_by_the_egg_come_back_so_a_still_egg_keeps_losing_lives()
+	{
+		NewGame();
+		Run("frames 6000");
+		Assert.True(gm.glives <= 1);
+	}
+
+	[Fact]
 	public void Score_adds_a_time_bonus_that_runs_out_and_a_chain_bonus_and_a_life_every_200000()
 	{
 		NewGame();

@@ -191,9 +191,10 @@ namespace UnityEngine
 					float px = Math.Min(a.max.x - b.min.x, b.max.x - a.min.x), py = Math.Min(a.max.y - b.min.y, b.max.y - a.min.y), pz = Math.Min(a.max.z - b.min.z, b.max.z - a.min.z);
 					Vector3 v = body.velocity, p = body.transform.position;
 					float ca = (a.min.y + a.max.y) / 2, cb = (b.min.y + b.max.y) / 2;
-					if (py <= px && py <= pz) { p.y += ca >= cb ? py : -py; v.y = 0; }
-					else if (px <= pz) { p.x += (a.min.x + a.max.x) / 2 >= (b.min.x + b.max.x) / 2 ? px : -px; v.x = 0; }
-					else { p.z += (a.min.z + a.max.z) / 2 >= (b.min.z + b.max.z) / 2 ? pz : -pz; v.z = 0; }
+					// it loses the speed that went into the solid; resting on it (pushed upward), friction also stops its slide
+					if (py <= px && py <= pz) { if (ca >= cb) { p.y += py; v = new Vector3(0, Math.Max(v.y, 0), 0); } else { p.y -= py; v.y = Math.Min(v.y, 0); } }
+					else if (px <= pz) { bool right = (a.min.x + a.max.x) / 2 >= (b.min.x + b.max.x) / 2; p.x += right ? px : -px; v.x = right ? Math.Max(v.x, 0) : Math.Min(v.x, 0); }
+					else { bool front = (a.min.z + a.max.z) / 2 >= (b.min.z + b.max.z) / 2; p.z += front ? pz : -pz; v.z = front ? Math.Max(v.z, 0) : Math.Min(v.z, 0); }
 					body.transform.position = p;
 					body.velocity = v;
 				}
