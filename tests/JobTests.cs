@@ -179,6 +179,8 @@ public class JobTests
 
 public class MoreJobTests
 {
+	static readonly string[] DemoButtons = { "www", "quit", "earth", "googleachieve", "camerachange", "bomb", "jump" };
+
 	[Fact]
 	public void Enemies_move_and_attack_and_touching_the_egg_costs_health_unless_shielded()
 	{
@@ -309,6 +311,11 @@ public class MoreJobTests
 		Assert.Contains("ACHIEVEMENT_ID_22=100", Social.reports);
 		Assert.Equal(9, PlayerPrefs.GetInt("gchainleader"));
 		Assert.Equal(2, PlayerPrefs.GetInt("gtribbleleader"));
+		Run("frames 1200", "tap gameoverquit", "frames 2");
+		Assert.All(DemoButtons, b => Assert.True(Get(b).activeInHierarchy, b));
+		Run("tap startbutton", "frames 90", "tap jump", "frames 10");
+		Assert.All(DemoButtons, b => Assert.True(Get(b).activeInHierarchy, b));
+		Assert.True(Egg.position.y > Gm.eggstart.y);
 	}
 
 	[Fact]
@@ -323,6 +330,7 @@ public class MoreJobTests
 		Run("tap menu", "tap restart", "frames 2");
 		Assert.Equal(1, gm.opendemo);
 		Assert.True(Get("startmenu").activeSelf);
+		Assert.All(DemoButtons, b => Assert.True(Get(b).activeInHierarchy, b));
 		NewGame();
 		Run("tap quit", "frames 2");
 		Assert.Equal(1, gm.opendemo);

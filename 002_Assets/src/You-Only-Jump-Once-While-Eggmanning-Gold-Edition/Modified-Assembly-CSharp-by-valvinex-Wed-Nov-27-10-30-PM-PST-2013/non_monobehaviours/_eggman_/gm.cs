@@ -1620,6 +1620,7 @@ public partial class gm : UnityEngine.MonoBehaviour {
         this.wavetextdesc.SetActive(true);
         ((UnityEngine.TextMesh)this.wavetextdesc.GetComponent<UnityEngine.TextMesh>()).text = ("Level " + gm.gwave + " of 50");
         this.theegg.position = this.eggstart;
+        ((UnityEngine.Rigidbody)this.theegg.GetComponent<UnityEngine.Rigidbody>()).velocity = UnityEngine.Vector3.zero;
         PathologicalGames.PoolManager.Pools[(System.String)"explosionpool"].Spawn(this.spawnblast, this.eggstart, UnityEngine.Quaternion.identity);
         this.StartCoroutine(this.eggscript.droplight());
         this.makestuff(this.deadcube, (System.Int32)(gm.gwave % 3), (System.Single)((System.Single)gm.worldx * -1), (System.Single)gm.worldx, (float)0, (float)0, (System.Int32)(-10), (System.Int32)10, (float)0, this.deadcube.localScale.y / (float)2, (float)0);
@@ -1693,12 +1694,20 @@ public partial class gm : UnityEngine.MonoBehaviour {
         this.hidemenu();
         this.wavereportmenu.SetActive(false);
         this.startmenu.SetActive(true);
+        this.www.SetActive(true);
+        this.quittext.SetActive(true);
+        this.earth.SetActive(true);
+        this.googleachieve.SetActive(true);
+        this.camerachange.SetActive(true);
+        this.bomb.SetActive(true);
+        this.jump.SetActive(true);
         this.demostuff.SetActive(true);
         this.demobackdrop.SetActive(true);
         UnityEngine.Time.timeScale = (float)1;
         gm.gbadguys = (System.Int32)0;
         gm.gdeadguys = (System.Int32)0;
         this.theegg.position = this.eggstart;
+        ((UnityEngine.Rigidbody)this.theegg.GetComponent<UnityEngine.Rigidbody>()).velocity = UnityEngine.Vector3.zero;
         PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn(this.theshield, this.eggstart, UnityEngine.Quaternion.identity);
         gm.speed = (float)1;
         this.dorandom();
