@@ -60,7 +60,8 @@ public static class Host
 	{
 		var o = new System.Text.StringBuilder();
 		o.Append($"wave {gm.gwave} | score {gm.gscore} | chain {gm.gchainscore} | lives {gm.glives} | health {gm.health:0.#} | power {gm.power:0} | ");
-		o.Append($"alive {gm.galive} | demo {gm.opendemo} | menu {gm.menuvisible} | enemies {gm.gbadguys - gm.gdeadguys}\n");
+		Vector3 egg = Scene.Get("egg").transform.position;
+		o.Append($"alive {gm.galive} | demo {gm.opendemo} | menu {gm.menuvisible} | enemies {gm.gbadguys - gm.gdeadguys} | egg {egg.x:0.0},{egg.y:0.0},{egg.z:0.0}\n");
 		foreach (var text in UnityEngine.Object.FindObjectsOfType<TextMesh>().Where(t => t.gameObject.activeInHierarchy && t.text != ""))
 			if (!shown.TryGetValue(text.gameObject, out string was) || was != text.text)
 			{
