@@ -25,7 +25,7 @@ public static class Scene
 		"mainmenu - - off", "resume mainmenu resume", "restart mainmenu restart", "gotolevel mainmenu gotolevel",
 		"joyswap mainmenu joy_swap", "levelselect mainmenu waveinfo", "info1 mainmenu -", "info2 mainmenu -", "info3 mainmenu -",
 		"info4 mainmenu -", "image mainmenu -", "rating mainmenu -", "totalscore mainmenu -", "totaltime mainmenu -", "totalchain mainmenu -",
-		"gameovermenu - - off", "gameoverquit gameovermenu quit", "scorelist gameovermenu scrolltext", "hiscoretext gameovermenu -",
+		"gameovermenu - sendscore off", "gameoverquit gameovermenu quit", "scorelist gameovermenu scrolltext", "hiscoretext gameovermenu -",
 		"gameoverbluetri gameovermenu - off", "yourhiscoreend gameoverbluetri -",
 		"wavereportmenu - - off", "reportlevelscoretext wavereportmenu -", "reportleveltimetext wavereportmenu -",
 		"reportlevelchaintext wavereportmenu -", "levelnumberreport wavereportmenu -", "ratinglevelreport wavereportmenu -",
@@ -79,6 +79,9 @@ public static class Scene
 		["egg.bulletshield"] = "bulletshieldobj", ["restart.bulletshield"] = "bulletshieldobj",
 	};
 
+	// The score list server's address, the setting sendscore posts to; the server stand-in answers there.
+	const string scoreList = "http://localhost/eggman/scores";
+
 	static readonly Dictionary<string, GameObject> found = new Dictionary<string, GameObject>();
 	static Dictionary<FieldInfo, object> statics;
 	static readonly Assembly game = typeof(gm).Assembly;
@@ -99,6 +102,8 @@ public static class Scene
 		foreach (var line in objects) MakeObject(line.Split(' '));
 		foreach (var line in prefabs) MakePrefab(line.Split(' '));
 		foreach (var go in found.Values.ToList()) Wire(go);
+		found["gameovermenu"].GetComponent<sendscore>().url = scoreList;
+		WWW.Serve(scoreList, new ScoreServer.ScoreListServer().Post);
 		Engine.EndLoad();
 	}
 

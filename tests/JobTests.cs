@@ -363,15 +363,18 @@ public class MoreJobTests
 	}
 
 	[Fact]
-	public void Score_list_shows_the_shared_string_placed_by_the_hiscore()
+	public void Score_list_shows_the_posted_scores_best_first_placed_by_the_hiscore()
 	{
+		string screen = "";
+		void GameOver(int score) { gm.gscore = score; gm.glives = 1; gm.health = 1; Make(Gm.bart, Egg.position.x, Egg.position.z, "bart").position = Egg.position; screen = Run("frames 150"); }
 		NewGame("ghiscore=999999");
-		sharedvars.bigstring = "1. egg 500";
-		gm.glives = 1; gm.health = 1;
-		Make(Gm.bart, Egg.position.x, Egg.position.z, "bart").position = Egg.position;
-		string screen = Run("frames 150");
-		Assert.Contains("labels: 1. egg 500", screen);
+		GameOver(500);
+		int first = gm.gscore;
+		Assert.Contains($"labels: {first}\n", screen);
 		Assert.Equal(Screen.width / 7.5f, GUI.lastGroup.x);
+		Run("tap gameoverquit", "tap startbutton", "frames 90");
+		GameOver(2000);
+		Assert.Contains($"labels: {gm.gscore}\n{first}\n", screen);
 	}
 
 	[Fact]
