@@ -40,7 +40,7 @@ public static class Scene
 
 	// Prefabs for the pools: name, tag, scripts (+), scale, collider (solid/trigger/-), body (mass, k: kinematic, g: no gravity, -), layer.
 	static readonly string[] prefabs = {
-		"badcube badguy redcube 1 solid 10 10", "banana banana banana 1.5 solid 10 10", "barley barley barley 1 solid - 10",
+		"badcube badguy redcube 1 solid 3 10", "banana banana banana 1.5 solid 10 10", "barley barley barley 1 solid - 10",
 		"bart bart bart 1 solid - 10", "orbiter orbiter orbit 1 solid - 10", "bigred bigred bigred 2 solid - 10",
 		"springa springa springa 1 solid 10 10", "springb springb springb 1.5 solid k 10", "springc springc springc 1.5 solid 10 10",
 		"springy springy springy 1 solid - 10", "nanosludge nanosludge nano 2 solid - 10", "bulk bulk bulkwalk 2 solid 100 10",

@@ -88,9 +88,11 @@ public class JobTests
 	{
 		NewGame();
 		gm.shieldon = 1;
+		Transform red = Make(Gm.badcube, 2, 0, "badguy");
 		Run("stick joystickmove 1 0 30");
 		Assert.Equal(90f, Egg.eulerAngles.y, 1);
 		Assert.InRange(Egg.position.x, 3.5f, 4.5f);
+		Assert.True(red.position.x > Egg.position.x);
 		Run("stick joystickmove 0 -1 400");
 		Assert.Equal(-gm.worldz + 0.6f, Egg.position.z, 1);
 	}

@@ -180,12 +180,13 @@ namespace UnityEngine
 			{
 				if (body.useGravity) body.velocity += new Vector3(0, -9.81f, 0) * dt;
 				body.transform.position += body.velocity * dt;
-				// pushed out of what it can't pass through: colliders with no body or a moving one
+				// pushed out of what it can't pass through: colliders with no body or a moving one no lighter than it
+				// (a lighter one is pushed out of it in its own turn)
 				Collider me = body.collider;
 				if (me.isTrigger) continue;
 				foreach (var solid in solids)
 				{
-					if (solid == me || ignoredLayers.Contains((me.gameObject.layer, solid.gameObject.layer))) continue;
+					if (solid == me || ignoredLayers.Contains((me.gameObject.layer, solid.gameObject.layer)) || solid.rigidbody?.mass < body.mass) continue;
 					var a = Box(me); var b = Box(solid);
 					if (!Touch(a, b, 0)) continue;
 					float px = Math.Min(a.max.x - b.min.x, b.max.x - a.min.x), py = Math.Min(a.max.y - b.min.y, b.max.y - a.min.y), pz = Math.Min(a.max.z - b.min.z, b.max.z - a.min.z);

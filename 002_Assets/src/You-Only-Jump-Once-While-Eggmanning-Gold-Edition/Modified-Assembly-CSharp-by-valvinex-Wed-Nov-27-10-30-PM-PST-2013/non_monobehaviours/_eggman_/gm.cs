@@ -1220,7 +1220,6 @@ public partial class gm : UnityEngine.MonoBehaviour {
         this.gameovermenu.SetActive(true);
         this.hidemenu();
         this.gameoverbluetri.SetActive(false);
-        sharedvars.endscore = (System.Int32)gm.gscore;
         if ((System.Boolean)(gm.gscore >= (System.Int32)0))
             sharedvars.postscore = (System.Int32)1;
         if ((System.Boolean)((System.Boolean)(gm.gscore > gm.ghiscore))) {
