@@ -145,6 +145,9 @@ public class JobTests
 	{
 		NewGame();
 		gm.shieldon = 1;
+		Gm.makestuff(Gm.deadcube, 1, 0, 0, 0, 0, 0, 0, Egg.position.x, Gm.deadcube.localScale.y / 2, Egg.position.z);
+		Run("frames 30");
+		Assert.Equal(0.5f, Egg.position.y, 2);
 		string screen = Run("tap jump", "frames 10");
 		Assert.True(Played(screen, "jumpsound"));
 		Assert.True(Egg.position.y > 1);

@@ -100,6 +100,17 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void A_bananas_lobbed_bombs_land_on_a_still_egg()
+	{
+		NewGame();
+		foreach (var cube in Tagged("badguy")) cube.gameObject.SetActive(false);
+		float health = gm.health;
+		Make(Gm.banana, 8, 8, "banana");
+		Run("frames 1200");
+		Assert.True(gm.health < health);
+	}
+
+	[Fact]
 	public void Asteroids_split_by_size_and_hurt_by_size()
 	{
 		NewGame();

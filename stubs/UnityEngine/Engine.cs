@@ -193,7 +193,7 @@ namespace UnityEngine
 					Vector3 v = body.velocity, p = body.transform.position;
 					float ca = (a.min.y + a.max.y) / 2, cb = (b.min.y + b.max.y) / 2;
 					// it loses the speed that went into the solid; resting on it (pushed upward), friction also stops its slide
-					if (py <= px && py <= pz) { if (ca >= cb) { p.y += py; v = new Vector3(0, Math.Max(v.y, 0), 0); } else { p.y -= py; v.y = Math.Min(v.y, 0); } }
+					if (py <= px && py <= pz && (ca >= cb || v.y > 0)) { if (ca >= cb) { p.y += py; v = new Vector3(0, Math.Max(v.y, 0), 0); } else { p.y -= py; v.y = Math.Min(v.y, 0); } }
 					else if (px <= pz) { bool right = (a.min.x + a.max.x) / 2 >= (b.min.x + b.max.x) / 2; p.x += right ? px : -px; v.x = right ? Math.Max(v.x, 0) : Math.Min(v.x, 0); }
 					else { bool front = (a.min.z + a.max.z) / 2 >= (b.min.z + b.max.z) / 2; p.z += front ? pz : -pz; v.z = front ? Math.Max(v.z, 0) : Math.Min(v.z, 0); }
 					body.transform.position = p;
