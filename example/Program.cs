@@ -28,6 +28,7 @@ public static class Host
 	{
 		string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return "";
+		if (w.Length < (w[0] == "stick" ? 5 : new[] { "frames", "tap", "slider" }.Contains(w[0]) ? 2 : 1)) return "missing arguments: " + line + "\n";
 		GameObject target = w.Length > 1 ? Scene.Get(w[1]) : null;
 		switch (w[0])
 		{

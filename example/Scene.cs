@@ -19,6 +19,7 @@ public static class Scene
 		"wall2 - Collider tag=wall2 scale=58,20,40", "wall4 - Collider tag=wall4 scale=58,20,40",
 		"hexagon - hexagon+Collider at=6,0,6 scale=3,0.1,3",
 		"topcamera - Camera+camerashake at=0,51,0 turn=90,0,0",
+		"maincamera - Camera+camerashake", "followcamera - Camera+camerashake", "sidecamera - Camera+camerashake",
 		"startmenu - startmenu off", "startbutton startmenu start",
 		"hiscore startmenu -", "hiscoredisplay startmenu -", "averagerating startmenu -", "averageratingdisplay startmenu -",
 		"gtoughtextdisplay startmenu -", "gtribbletextdisplay startmenu -", "gchaintextdisplay startmenu -",
@@ -69,6 +70,7 @@ public static class Scene
 	static readonly Dictionary<string, string> names = new Dictionary<string, string> {
 		["theegg"] = "egg", ["gtheegg"] = "egg", ["eggscript"] = "egg", ["thegun"] = "gun", ["thegm"] = "gm", ["jumpscript"] = "jump", ["bombscript"] = "bomb",
 		["asteroidscript"] = "asteroid", ["quit"] = "quit", ["camerascript"] = "topcamera", ["camerascript1"] = "topcamera", ["gtopcamera"] = "topcamera",
+		["camerascript2"] = "maincamera", ["camerascript3"] = "followcamera", ["camerascript4"] = "sidecamera",
 		["mainCamera"] = "maincamera", ["gmainCamera"] = "maincamera", ["hiliteCamera"] = "hilitecamera", ["ghiliteCamera"] = "hilitecamera",
 		["gfollowcamera"] = "followcamera", ["gguicamera"] = "guicamera", ["gtoastercamera"] = "toastercamera", ["gsideCamera"] = "sidecamera",
 		["joyfire"] = "joystickfire", ["joymove"] = "joystickmove", ["joyfire2"] = "joystickfire2", ["joymove2"] = "joystickmove2",

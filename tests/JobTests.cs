@@ -37,6 +37,8 @@ public class JobTests
 		Assert.Equal(1, gm.galive);
 		Assert.False(Get("startmenu").activeSelf);
 		Assert.True(gm.gbadguys > 0);
+		string[] all = Enumerable.Range(1, 50).Select(n => $"levelscore{n}={gm.ratingarray[n - 1] * (n == 50 ? 2 : 1)}").ToArray();
+		Assert.Contains("averageratingdisplay: 102.00%", Start(all));
 	}
 
 	[Fact]
@@ -51,6 +53,7 @@ public class JobTests
 		Assert.Contains("totalscore: 1500", screen);
 		Assert.Equal("levelpic1", Get("image").renderer.material.mainTexture.name);
 		Run("slider 2");
+		Assert.Equal("0:12", Text("totaltime"));
 		Assert.Equal("lock", Get("image").renderer.material.mainTexture.name);
 		Assert.True(Played(Run("tap gotolevel"), "error"));
 		Assert.Equal(1, gm.gwave);
@@ -63,7 +66,7 @@ public class JobTests
 	[Fact]
 	public void A_cleared_wave_reports_saves_its_bests_and_builds_the_next()
 	{
-		NewGame();
+		NewGame("leveltime1=0f");
 		ClearWave();
 		string screen = Run("frames 2");
 		Assert.True(Get("wavereportmenu").activeSelf);
@@ -176,6 +179,8 @@ public class JobTests
 		Assert.Contains("camnum: 2", Run("tap camerachange"));
 		Assert.Contains("camnum: 3", Run("tap camerachange"));
 		Assert.True(Get("followcamera").activeSelf);
+		Gm.resetcamera();
+		Assert.Equal(57.48f, Get("followcamera").transform.eulerAngles.x, 2);
 		Assert.Contains("camnum: 4", Run("tap camerachange"));
 		Assert.Contains("camnum: 1", Run("tap camerachange"));
 		Assert.True(Get("topcamera").activeSelf);
@@ -255,6 +260,8 @@ public class MoreJobTests
 		gm.health = 6;
 		Touch(Gm.healthup, "healthup");
 		Assert.Equal(10f, gm.health);
+		Touch(Gm.healthup, "healthup");
+		Assert.Equal(14f, gm.health);
 		Touch(Gm.bulletshield, "bulletshield");
 		Assert.Equal(1, gm.bulletshieldval);
 		Touch(Gm.bulletshield, "bulletshield");
@@ -306,7 +313,11 @@ public class MoreJobTests
 		gm.gscore = 123456;
 		gm.glevelchain = 9;
 		gm.gtribbleleader = 2;
-		Hit(1); Run("frames 150");
+		Run("tap camerachange");
+		camera = Get("maincamera").transform.position;
+		Hit(1);
+		Assert.NotEqual(camera, Get("maincamera").transform.position);
+		Run("frames 150");
 		Hit(1); screen = Run("frames 150");
 		Assert.True(Get("gameovermenu").activeSelf);
 		Assert.True(Played(screen, "gameoversound"));

@@ -106,7 +106,14 @@ public class RuleTests
 		foreach (var cube in Tagged("badguy")) cube.gameObject.SetActive(false);
 		float health = gm.health;
 		Make(Gm.banana, 8, 8, "banana");
-		Run("frames 1200");
+		var bombs = new Transform[0];
+		int last = -100;
+		for (int frame = 0; frame < 1200; frame++)
+		{
+			Run("frames 1");
+			if (Tagged("bananabomb").Except(bombs).Any()) { Assert.True(frame - last > 1, "fired again the next frame"); last = frame; }
+			bombs = Tagged("bananabomb");
+		}
 		Assert.True(gm.health < health);
 	}
 

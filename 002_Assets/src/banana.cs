@@ -80,7 +80,7 @@ public class banana : MonoBehaviour
 			float distance = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
 			this._transform.rigidbody.AddForce (this._transform.forward * -1000);
 			int k = UnityEngine.Random.Range (1, 50);
-			this.nextUsage = Time.time + k / 10;
+			this.nextUsage = Time.time + k / 10f;
 			var shootangle = this._transform.rotation.eulerAngles.y;
 			Transform c2 = PathologicalGames.PoolManager.Pools ["bullets"].Spawn (this.bananabomb, this._transform.position, Quaternion.identity);
 			c2.rigidbody.velocity = Vector3.zero;

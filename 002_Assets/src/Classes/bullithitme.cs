@@ -1313,7 +1313,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 
 		UnityEngine.Transform p12 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
 
-		p12.Rotate(0f, 117.5f, 0f);
+		p12.Rotate(0f, 112.5f, 0f);
 
 		UnityEngine.Transform p13 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
 
@@ -1321,7 +1321,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 
 		UnityEngine.Transform p14 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
 
-		p14.Rotate(0f, 202.5f, 0f);
+		p14.Rotate(0f, -22.5f, 0f);
 
 		UnityEngine.Transform p15 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
 
@@ -1329,7 +1329,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 
 		UnityEngine.Transform p16 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
 
-		p16.Rotate(0f, -117.5f, 0f);
+		p16.Rotate(0f, -112.5f, 0f);
 
 		UnityEngine.Transform p17 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
 

@@ -94,13 +94,13 @@ if(gm.galive == 0) yield break;
 
 		float shootangle = _transform.rotation.eulerAngles.y;
 
-		rr = Random.Range(1,4);
+		int rr = Random.Range(1,4);
 int k = 0;
 while (k < rr) {
 		Transform c1 = PoolManager.Pools["bullets"].Spawn(this.springabullet, _transform.position, Quaternion.identity);
 
  		c1.rotation = _transform.rotation;
-		c1.transform.Rotate(0,-4 + (rr*2), 0, Space.Self);
+		c1.transform.Rotate(0,-4 + (k*2), 0, Space.Self);
 
 
 			yield return new WaitForSeconds(0.15f);

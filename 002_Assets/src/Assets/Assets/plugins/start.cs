@@ -102,9 +102,9 @@ public class start : MonoBehaviour
 		component2.text = ("Best Survival count = " + PlayerPrefs.GetInt("gtough"));
 		f = 1;
 		num5 = 0;
-		for (f = 1; f < 50; f++)
+		for (f = 1; f <= 51; f++)
 		{
-			if (PlayerPrefs.GetInt("levelscore" + f) > 0)
+			if (f <= 50 && PlayerPrefs.GetInt("levelscore" + f) > 0)
 			{
 				if (PlayerPrefs.GetInt("levelscore" + f) > gm.ratingarray[(int)(f - 1)])
 				{

@@ -95,7 +95,7 @@ public class waveinfo : MonoBehaviour
 		}
 		else
 		{
-			PlayerPrefs.SetFloat("leveltime" + x, 100f);
+			PlayerPrefs.SetFloat("leveltime" + x, 0f);
 		}
 		TextMesh component3 = (TextMesh)info2.GetComponent(typeof(TextMesh));
 		float @float = PlayerPrefs.GetFloat("leveltime" + x);

@@ -304,17 +304,17 @@ public class egg : MonoBehaviour
 				}
 				case 2:
 				{
-					camerascript1.Shake(0.03f, 0.001f);
+					camerascript2.Shake(0.03f, 0.001f);
 					break;
 				}
 				case 3:
 				{
-					camerascript1.Shake(0.03f, 0.001f);
+					camerascript3.Shake(0.03f, 0.001f);
 					break;
 				}
 				case 4:
 				{
-					camerascript1.Shake(0.03f, 0.001f);
+					camerascript4.Shake(0.03f, 0.001f);
 					break;
 				}
 			}
@@ -377,9 +377,9 @@ public class egg : MonoBehaviour
 			{
 				ParticleSystem fireworkhealth = PoolManager.Pools["explosionpool"].Spawn(blasthealth, theCollision.transform.position, Quaternion.identity);
 				audio.PlayOneShot(healthupsound);
-				if (gm.health <= 14) {
+				if (gm.health < 16) {
 							gm.health += 4;}
-				if (!(gm.health < 12))
+				if (!(gm.health < 16))
 				{
 					gm.health = (16);
 				}

@@ -1137,9 +1137,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
                 UnityEngine.Vector3 vector3 = new UnityEngine.Vector3((float)((System.Single)gm.worldx * -1 + 4 + shown), (float)0.1, (float)12.35);
                 UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.eggmancount, vector3, UnityEngine.Quaternion.identity);
                 System.Int32 vector264 = (System.Int32)180;
-                UnityEngine.Quaternion quaternion = transform.rotation;
-                quaternion.y = vector264;
-                transform.rotation = quaternion;
+                UnityEngine.Vector3 angles = transform.eulerAngles;
+                angles.y = vector264;
+                transform.eulerAngles = angles;
                 ++shown;
             }
         }
@@ -1178,9 +1178,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
             transform307.position = vector274;
             System.Single rotationx = (float)57.47763;
             UnityEngine.Transform transform308 = this.gfollowcamera.transform;
-            UnityEngine.Quaternion quaternion = transform308.rotation;
-            quaternion.x = rotationx;
-            transform308.rotation = quaternion;
+            UnityEngine.Vector3 angles = transform308.eulerAngles;
+            angles.x = rotationx;
+            transform308.eulerAngles = angles;
             this.camnum.text = "3";
         } else if ((System.Boolean)(view == (System.Int32)4)) {
             System.Int32 vector274 = (System.Int32)0;
@@ -1646,7 +1646,7 @@ public partial class gm : UnityEngine.MonoBehaviour {
             UnityEngine.PlayerPrefs.SetInt((System.String)("levelscore" + level), (System.Int32)gm.glevelscore);
             this.dolevelscores((System.Int32)gm.gwave, (System.Int32)gm.glevelscore);
         }
-        if ((System.Boolean)(!UnityEngine.PlayerPrefs.HasKey((System.String)("leveltime" + level)) || this.timer < UnityEngine.PlayerPrefs.GetFloat((System.String)("leveltime" + level))))
+        if ((System.Boolean)(UnityEngine.PlayerPrefs.GetFloat((System.String)("leveltime" + level)) == (float)0 || this.timer < UnityEngine.PlayerPrefs.GetFloat((System.String)("leveltime" + level))))
             UnityEngine.PlayerPrefs.SetFloat((System.String)("leveltime" + level), (System.Single)this.timer);
         if ((System.Boolean)(gm.glevelchain > UnityEngine.PlayerPrefs.GetInt((System.String)("levelchain" + level))))
             UnityEngine.PlayerPrefs.SetInt((System.String)("levelchain" + level), (System.Int32)gm.glevelchain);
