@@ -26,12 +26,11 @@ public class asteroidfollow : MonoBehaviour {
 
 	public virtual void FixedUpdate (){
 
-		bool didhuro = true;
 
 		_transform.position = Vector3.MoveTowards(_transform.position, foundegg.transform.position, (rr*gm.speed) * Time.deltaTime);
 
 		if(_transform.position.y < -10){
-			if( gameObject.activeInHierarchy == didhuro){
+			if( gameObject.activeInHierarchy){
 				gm.gdeadguys ++;
 				if(gm.gdeadguys == gm.gbadguys){ gm.gbuildlevel = 1; }
 				gm.instance.doscore(100);
@@ -42,7 +41,6 @@ public class asteroidfollow : MonoBehaviour {
 
 	public virtual void OnTriggerEnter (Collider theCollision){
 
-		bool didhuro = true;
 
 		string rrt = theCollision.gameObject.tag;
 
@@ -60,7 +58,7 @@ public class asteroidfollow : MonoBehaviour {
 			case "bullet8":
 			case "bullet9":
 				myhealth --;
-				if(myhealth <= 0 && gameObject.activeInHierarchy == didhuro){
+				if(myhealth <= 0 && gameObject.activeInHierarchy){
 
 					float size = _transform.localScale.x;
 					if(size == 2.4f){ gm.instance.spawnasteroid(_transform.position, _transform.rotation, 1.6f, _transform.position.y); }

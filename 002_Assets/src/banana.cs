@@ -57,12 +57,11 @@ public class banana : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		bool f = true;
 		float a = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
 		this.transform.LookAt (this.foundegg.transform);
 		if (!(a < 24))
 			this._transform.position = Vector3.MoveTowards (this._transform.position, this.foundegg.transform.position, (float) 4 * gm.speed * Time.deltaTime);
-		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy == f) {
+		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy) {
 			gm.gdeadguys++;
 			if (gm.gdeadguys == gm.gbadguys)
 				gm.gbuildlevel = 1;

@@ -24,31 +24,30 @@ public class bananabullet : MonoBehaviour
 
 	public virtual void OnCollisionEnter (Collision theCollision)
 	{
-		bool f = true;
 		var a = theCollision.gameObject.tag;
 		switch (a) {
 		case "wall":
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		case "wall1":
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		case "wall2":
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		case "wall3":
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		case "wall4":
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		case "ground":
-			if (this.gameObject.activeInHierarchy == f) {
+			if (this.gameObject.activeInHierarchy) {
 				var y = PathologicalGames.PoolManager.Pools ["explosionpool"].Spawn (this.crater, this._transform.position, Quaternion.identity);
 				if (this.craterposition >= 0.1f)
 					this.craterposition = 0.001f;
@@ -61,12 +60,12 @@ public class bananabullet : MonoBehaviour
 		case "deadcube":
 			var z = PathologicalGames.PoolManager.Pools ["explosionpool"].Spawn (this.bananabombexplode, this._transform.position, Quaternion.identity);
 			var b = PathologicalGames.PoolManager.Pools ["bullets"].Spawn (this.bullet4, theCollision.transform.position, Quaternion.identity);
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		case "egg":
 			var e = PathologicalGames.PoolManager.Pools ["explosionpool"].Spawn (this.bananabombexplode, this._transform.position, Quaternion.identity);
-			if (this.gameObject.activeInHierarchy == f)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			break;
 		}

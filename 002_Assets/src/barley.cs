@@ -28,9 +28,8 @@ public class barley : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		bool f = true;
 		this._transform.position = Vector3.MoveTowards (this._transform.position, this.foundegg.transform.position, this.rr * gm.speed * Time.deltaTime);
-		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy == f) {
+		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy) {
 			gm.gdeadguys++;
 			if (gm.gdeadguys == gm.gbadguys)
 				gm.gbuildlevel = 1;

@@ -24,11 +24,10 @@ public class bart : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		bool s = true;
 		this._transform.Translate (Vector3.forward * this.rr * Time.deltaTime);
 		if (!(this._transform.position.x < (float) gm.worldx * -1 - (float) 2) && !(this._transform.position.x > (float) gm.worldx + 2) && !(this._transform.position.z < -14.4f) && this._transform.position.z <= 14.4f) {
 		} else {
-			if (this.gameObject.activeInHierarchy == s) {
+			if (this.gameObject.activeInHierarchy) {
 				gm.gdeadguys++;
 				if (gm.gdeadguys == gm.gbadguys)
 					gm.gbuildlevel = 1;

@@ -62,14 +62,13 @@ public class bigred : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		bool f = true;
 		this._transform.LookAt (this.foundegg.transform);
 		if (Time.time > this.nextUsage) {
 			StartCoroutine_Auto (this.shoot ());
 			int u = UnityEngine.Random.Range (1, 10);
 			this.nextUsage = Time.time + 2.0f + (u / 2);
 		}
-		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy == f) {
+		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy) {
 			gm.gdeadguys++;
 			if (gm.gdeadguys == gm.gbadguys)
 				gm.gbuildlevel = 1;

@@ -23,7 +23,6 @@ public class bonus : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		bool us = true;
 		float a = this.renderer.material.color.a - 0.02f;
 		Color me = this.renderer.material.color;
 		float meh = me.a = a;
@@ -37,7 +36,7 @@ public class bonus : MonoBehaviour
 			Color poes2 = this.renderer.material.color;
 			float fart2 = poes2.a = b;
 			this.renderer.material.color = poes2;
-			if (this.gameObject.activeInHierarchy == us)
+			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["mainspawnpool"].Despawn (this.transform);
 		}
 	}

@@ -20,8 +20,7 @@ public class bullet6seeker : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		bool f = true;
-		if (this.gameObject.activeInHierarchy == f) {
+		if (this.gameObject.activeInHierarchy) {
 			this._transform.localScale = this._transform.localScale + new Vector3 (8, 8, 8);
 			if (!(this._transform.localScale.x < 100)) {
 				this._transform.localScale = new Vector3 (1, 1, 1);
@@ -32,14 +31,13 @@ public class bullet6seeker : MonoBehaviour
 
 	public virtual void OnTriggerEnter (Collider theCollision)
 	{
-		bool f = true;
 		var a = theCollision.gameObject.tag;
 		switch (a) {
 		case "zapper":
 			return;
 		}
 		var s = theCollision.gameObject;
-		if (this.gameObject.activeInHierarchy == f) {
+		if (this.gameObject.activeInHierarchy) {
 			egg.instance.shootmissle (s);
 			PathologicalGames.PoolManager.Pools ["bullets"].Despawn (this._transform);
 			this._transform.localScale = new Vector3 (1, 1, 1);

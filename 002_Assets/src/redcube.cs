@@ -30,12 +30,11 @@ _transform = transform;
 }
 
 public void FixedUpdate () {
-bool b = true;
 
     _transform.position = Vector3.MoveTowards(_transform.position, foundegg.transform.position, rr * Time.deltaTime);
 
 
- 	if( (_transform.position.y < -10 ) && ((gameObject.activeInHierarchy == b))) {
+ 	if( (_transform.position.y < -10 ) && (gameObject.activeInHierarchy)) {
 				gm.gdeadguys++;
 				if(gm.gdeadguys == gm.gbadguys) gm.gbuildlevel = 1;
 				gm.instance.doscore(100);

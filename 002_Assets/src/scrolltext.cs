@@ -22,11 +22,10 @@ windowWidth = 240;
     }
 
     public void OnGUI() {
-bool b = true;
 
         GUI.skin = Skin;
         // scrolltext placement
-        if (hiscoreend.activeInHierarchy == b)
+        if (hiscoreend.activeInHierarchy)
         GUI.BeginGroup(new Rect(Screen.width/13, (Screen.height/6.7f), 230, windowHeight));
         else
         GUI.BeginGroup(new Rect(Screen.width/7.5f, (Screen.height/6.7f), 230, windowHeight));

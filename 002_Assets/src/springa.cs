@@ -44,7 +44,6 @@ nextUsage = Time.time + (rr*2);
 
 
 public void FixedUpdate () {
-	bool b = true;
 
 		_transform.LookAt(foundegg.transform);
 
@@ -74,7 +73,7 @@ public void FixedUpdate () {
 
 
 
- 	if( (_transform.position.y < -10 ) && ((gameObject.activeInHierarchy == b))) {
+ 	if( (_transform.position.y < -10 ) && (gameObject.activeInHierarchy)) {
 				gm.gdeadguys++;
 				gm.instance.doscore(750);
 				if(gm.gdeadguys == gm.gbadguys) gm.gbuildlevel = 1;

@@ -28,7 +28,6 @@ public void FixedUpdate() {
 }
 
 public void OnCollisionEnter(Collision theCollision) {
-bool b = true;
 
 	string a = theCollision.gameObject.tag;
 	if (a == "egg") {
@@ -38,7 +37,7 @@ bool b = true;
 
 	     ParticleSystem b1 = PoolManager.Pools["explosionpool"].Spawn(springablast, transform.position, Quaternion.identity);
 
-		if( (gameObject.activeInHierarchy == b)) PoolManager.Pools["bullets"].Despawn(_transform);
+		if(gameObject.activeInHierarchy) PoolManager.Pools["bullets"].Despawn(_transform);
 
 }else if(a == "deadcube"){
 
@@ -46,9 +45,9 @@ bool b = true;
 
 	Transform c2 = PoolManager.Pools["bullets"].Spawn(bullet4, theCollision.transform.position, Quaternion.identity);
 
-		if( (gameObject.activeInHierarchy == b)) PoolManager.Pools["bullets"].Despawn(_transform);
+		if(gameObject.activeInHierarchy) PoolManager.Pools["bullets"].Despawn(_transform);
 
 }else{
-		if( (gameObject.activeInHierarchy == b)) PoolManager.Pools["bullets"].Despawn(_transform);
+		if(gameObject.activeInHierarchy) PoolManager.Pools["bullets"].Despawn(_transform);
 }
 }}

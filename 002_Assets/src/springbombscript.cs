@@ -30,7 +30,6 @@ public class springbombscript : MonoBehaviour {
 	
  	public virtual void OnCollisionEnter (Collision theCollision){
    
-   		bool didhuro = true;
    
    		string colliderTag = theCollision.gameObject.tag;
 		
@@ -38,37 +37,37 @@ public class springbombscript : MonoBehaviour {
 		{   
   
 			case "wall":
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;					
 			
 			case "wall1":
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;
 			
 			case "wall2":
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;
 			
 			case "wall3":
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;
 			
 			case "wall4":
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;
 			
 			case "ground":
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					ParticleSystem cc = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(crater, _transform.position, Quaternion.identity );
 					if(craterposition >= .1f){ craterposition = .001f; }
 					craterposition = craterposition + .001f;
@@ -93,7 +92,7 @@ public class springbombscript : MonoBehaviour {
 			break;
 			
 			case "deadcube":
-				if( gameObject.activeInHierarchy == didhuro){		
+				if( gameObject.activeInHierarchy){		
 					ParticleSystem vv = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(springbombexplode, _transform.position, Quaternion.identity );
 					
 					float jj = Vector3.Distance(foundegg.transform.position, _transform.position);
@@ -113,14 +112,14 @@ public class springbombscript : MonoBehaviour {
 			break;
 			
 			case "egg":
-				if( gameObject.activeInHierarchy == didhuro){
+				if( gameObject.activeInHierarchy){
 					ParticleSystem mm = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(springbombexplode, _transform.position, Quaternion.identity );
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;
 			
 			case "shield":
-				if( gameObject.activeInHierarchy == didhuro){
+				if( gameObject.activeInHierarchy){
 					ParticleSystem zz = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(springbombexplode, _transform.position, Quaternion.identity );
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}

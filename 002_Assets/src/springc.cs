@@ -130,7 +130,6 @@ public class springc : MonoBehaviour {
 	
 	public virtual void FixedUpdate (){
 	
-		bool didhuro = true;
 		
 		if(Time.time > nextUsage){
 			StartCoroutine(shoot());
@@ -144,7 +143,7 @@ public class springc : MonoBehaviour {
 		}
 		
 		if(_transform.position.y < -10){
-			if( gameObject.activeInHierarchy == didhuro){
+			if( gameObject.activeInHierarchy){
 				gm.gdeadguys ++;
 				if(gm.gdeadguys == gm.gbadguys){ gm.gbuildlevel = 1; }
 				gm.instance.doscore(1000);

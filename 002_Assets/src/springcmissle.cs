@@ -33,7 +33,6 @@ public class springcmissle : MonoBehaviour {
 	}
  	public virtual void OnCollisionEnter (Collision theCollision){
    
-   		bool didhuro = true;
    
    		string colliderTag = theCollision.gameObject.tag;
 		
@@ -43,7 +42,7 @@ public class springcmissle : MonoBehaviour {
 			case "shield":
 				ParticleSystem cc = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(springcmissleblast, transform.position, Quaternion.identity );
 
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}
 			break;
@@ -53,7 +52,7 @@ public class springcmissle : MonoBehaviour {
 				
 				Transform clone = PathologicalGames.PoolManager.Pools["bullets"].Spawn(bullet4, theCollision.transform.position, Quaternion.identity );
 				
-				if( gameObject.activeInHierarchy == didhuro){	
+				if( gameObject.activeInHierarchy){	
 					PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(_transform);
 				}			
 			break;

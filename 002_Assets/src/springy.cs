@@ -121,10 +121,9 @@ public class springy : MonoBehaviour {
 
 	public virtual void FixedUpdate (){
 		
-			bool didhuro = true;
 		
 		if(_transform.position.y < -10){
-			if( gameObject.activeInHierarchy == didhuro){
+			if( gameObject.activeInHierarchy){
 				gm.gdeadguys ++;
 				gm.instance.doscore(100);
 				if(gm.gdeadguys == gm.gbadguys){ gm.gbuildlevel = 1; }

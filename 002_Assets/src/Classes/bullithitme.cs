@@ -176,7 +176,6 @@ public class bullithitme : UnityEngine.MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-		bool yepboolvariable = true;
 		switch(this._name)
 		{
 		case "bullet1":
@@ -197,7 +196,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet6":
-		if(base.gameObject.activeInHierarchy == yepboolvariable)
+		if(base.gameObject.activeInHierarchy)
 		if(!this.mymissletarget.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
@@ -223,7 +222,6 @@ public class bullithitme : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter(UnityEngine.Collider theCollision)
     {
-		bool yepboolvariable = true;
 		
 		switch(this._name)
 		{
@@ -235,7 +233,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		switch(text)
 		{
 		case "bigred":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.somescript = (bigred)theCollision.gameObject.GetComponent(typeof(bigred));
 		this.somescript.myhealth -= this.damage;
@@ -268,14 +266,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 				break;
 				
 				case "bullet2":
-				if (base.gameObject.activeInHierarchy == yepboolvariable)
+				if (base.gameObject.activeInHierarchy)
 				{
 				this.bullet2explode();
 				}
 				break;
 				
 				default:
-				if (base.gameObject.activeInHierarchy == yepboolvariable)
+				if (base.gameObject.activeInHierarchy)
 				{
 				PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 				}
@@ -285,7 +283,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "smartbomb":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p2 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.smartbombexplosion, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		egg.instance.dosmartbomb(theCollision.gameObject.transform.position);
@@ -306,14 +304,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 			break;
 			
 			case "bullet2":
-			if (base.gameObject.activeInHierarchy == yepboolvariable)
+			if (base.gameObject.activeInHierarchy)
 			{
 			this.bullet2explode();
 			}
 			break;
 			
 			default:
-			if (base.gameObject.activeInHierarchy == yepboolvariable)
+			if (base.gameObject.activeInHierarchy)
 			{
 			PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 			}
@@ -322,7 +320,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "badguy":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleEmitter p8 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.redcubeexplode, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(theCollision.gameObject.transform);
@@ -345,14 +343,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -361,7 +359,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "springa":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p11 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.springablast, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		gm.gdeadguys++;
@@ -388,14 +386,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -404,7 +402,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "nanosludge":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.nanoscript = (nano)theCollision.gameObject.GetComponent(typeof(nano));
 		this.nanoscript.myhealth -= this.damage;
@@ -437,14 +435,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -453,7 +451,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "springb":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p20 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.springbblast, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		gm.gdeadguys++;
@@ -476,14 +474,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -492,7 +490,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "springc":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.springcscript = (springc)theCollision.gameObject.GetComponent(typeof(springc));
 		this.springcscript.myhealth -= this.damage;
@@ -529,14 +527,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -545,7 +543,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "springcmissle":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p28 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.springcmissleblast, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(theCollision.gameObject.transform);
@@ -560,14 +558,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -576,7 +574,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "springy":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.springyscript = (springy)theCollision.gameObject.GetComponent(typeof(springy));
 		this.springyscript.myhealth -= this.damage;
@@ -606,14 +604,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -622,7 +620,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "banana":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.bananascript = (banana)theCollision.gameObject.GetComponent(typeof(banana));
 		this.bananascript.myhealth -= this.damage;
@@ -659,14 +657,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -675,7 +673,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "barley":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p38 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.barleyexplode, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		gm.gdeadguys++;
@@ -698,14 +696,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -714,7 +712,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bart":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p42 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.bartexplode, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		gm.gdeadguys++;
@@ -737,14 +735,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -766,14 +764,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -782,7 +780,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "orbiter":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p47 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.orbitexplode, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		gm.gdeadguys++;
@@ -805,14 +803,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -821,7 +819,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "zapper":
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		UnityEngine.ParticleSystem p51 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.zapperexplode, theCollision.transform.position, UnityEngine.Quaternion.identity);
 		PathologicalGames.PoolManager.Pools["mainspawnpool"].Despawn(theCollision.gameObject.transform);
@@ -836,14 +834,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -862,14 +860,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -891,7 +889,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -913,7 +911,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -935,7 +933,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -957,7 +955,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -969,7 +967,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		float p58 = theCollision.transform.localScale.z;
 		if (p58 == 24f)
 		{
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.deadcubescript = (deadcube)theCollision.gameObject.GetComponent(typeof(deadcube));
 		this.deadcubescript.myhealth -= this.damage;
@@ -991,14 +989,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1009,7 +1007,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		{
 		if (p58 == 9f)
 		{
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.deadcubescript = (deadcube)theCollision.gameObject.GetComponent(typeof(deadcube));
 		this.deadcubescript.myhealth -= this.damage;
@@ -1031,14 +1029,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1051,7 +1049,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		{
 		if (p58 == 6f)
 		{
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.deadcubescript = (deadcube)theCollision.gameObject.GetComponent(typeof(deadcube));
 		this.deadcubescript.myhealth -= this.damage;
@@ -1073,14 +1071,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1093,7 +1091,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		{
 		if (p58 == 3f)
 		{
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.deadcubescript = (deadcube)theCollision.gameObject.GetComponent(typeof(deadcube));
 		this.deadcubescript.myhealth -= this.damage;
@@ -1115,14 +1113,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1135,7 +1133,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		{
 		if (p58 == 1.5f)
 		{
-		if (theCollision.gameObject.activeInHierarchy == yepboolvariable)
+		if (theCollision.gameObject.activeInHierarchy)
 		{
 		this.deadcubescript = (deadcube)theCollision.gameObject.GetComponent(typeof(deadcube));
 		this.deadcubescript.myhealth -= this.damage;
@@ -1156,14 +1154,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1184,14 +1182,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.bullet2explode();
 		}
 		break;
 		
 		default:
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1209,14 +1207,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		switch(text28)
 		{
 		case "bullet1":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
 		break;
 		
 		case "bullet2":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		this.docrater();
 		this.bullet2explode();
@@ -1224,14 +1222,14 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		break;
 		
 		case "bullet3":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
 		break;
 		
 		case "bullet4":
-		if (base.gameObject.activeInHierarchy == yepboolvariable)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}
@@ -1268,7 +1266,6 @@ public class bullithitme : UnityEngine.MonoBehaviour
 
 	public virtual void bullet2explode()
 	{
-		bool yep = true;
 		   UnityEngine.ParticleSystem p1 = PathologicalGames.PoolManager.Pools["explosionpool"].Spawn(this.bullet2explodepart, this._transform.position, UnityEngine.Quaternion.identity);
 
 		UnityEngine.Transform p2 = PathologicalGames.PoolManager.Pools["bullets"].Spawn(this.bullet5, this._transform.position, UnityEngine.Quaternion.identity);
@@ -1336,7 +1333,7 @@ public class bullithitme : UnityEngine.MonoBehaviour
 		p17.Rotate(0f, -157.5f, 0f);
 		
 		
-		if (base.gameObject.activeInHierarchy == yep)
+		if (base.gameObject.activeInHierarchy)
 		{
 		PathologicalGames.PoolManager.Pools["bullets"].Despawn(this._transform);
 		}

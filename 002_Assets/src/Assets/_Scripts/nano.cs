@@ -53,7 +53,6 @@ public class nano : MonoBehaviour {
 	
 	public virtual void FixedUpdate () 
 	{
-		bool laco = true;
 		if (Time.time>nextUsage)
 		{
 		shoot();
@@ -61,7 +60,7 @@ public class nano : MonoBehaviour {
 		dd /= 8.0f;
 		nextUsage = Time.time + dd;
 		}
-		if ( (_transform.position.y<-10) && (gameObject.activeInHierarchy==laco) )
+		if ( (_transform.position.y<-10) && (gameObject.activeInHierarchy) )
 		{
 		gm.gdeadguys++;
 		if (gm.gdeadguys==gm.gbadguys) gm.gbuildlevel = 1;

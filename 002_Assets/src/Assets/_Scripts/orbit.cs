@@ -16,9 +16,8 @@ public class orbit : MonoBehaviour {
 
 	public virtual void FixedUpdate ()
 	{
-	bool laco = true;
 	_transform.RotateAround (objectToOrbit2.transform.position, Vector3.up, 40 * Time.deltaTime);
-	if ((_transform.position.y<-10) && (gameObject.activeInHierarchy==laco) )
+	if ((_transform.position.y<-10) && (gameObject.activeInHierarchy) )
 	{
 	gm.gdeadguys++;
 	if (gm.gdeadguys==gm.gbadguys) gm.gbuildlevel = 1;

@@ -331,8 +331,6 @@ public class egg : MonoBehaviour
 	{
 		GameObject hitobject;
 		hitobject = theCollision.gameObject;
-		bool isactive;
-		isactive = true;
 		string hittag;
 		hittag = hitobject.tag;
 		switch (hittag)
@@ -343,7 +341,7 @@ public class egg : MonoBehaviour
 				gm.health -= 7;
 				doeggtap();
 				missleblast = PoolManager.Pools["explosionpool"].Spawn(nanomissleblast, theCollision.transform.position, Quaternion.identity);
-				if (theCollision.gameObject.activeSelf == isactive)
+				if (theCollision.gameObject.activeSelf)
 				{
 					PoolManager.Pools["bullets"].Despawn(theCollision.gameObject.transform);
 				}
@@ -357,8 +355,6 @@ public class egg : MonoBehaviour
 	{
 		GameObject hitobject;
 		hitobject = theCollision.gameObject;
-		bool isactive;
-		isactive = true;
 		string hittag;
 		hittag = hitobject.tag;
 		switch (hittag)
@@ -406,7 +402,7 @@ public class egg : MonoBehaviour
 					gm.instance.playthissound(gm.instance.voice[10]);
 					gm.voicelist[10] = 1;
 				}
-				if (bulletshield.activeInHierarchy == isactive)
+				if (bulletshield.activeInHierarchy)
 				{
 					bulletshield.transform.localEulerAngles = new Vector3((float)0, (float)0, (float)0);
 					yield return null;
@@ -474,7 +470,7 @@ public class egg : MonoBehaviour
 				gm.health -= 1;
 				doeggtap();
 				tzapperexplode = PoolManager.Pools["explosionpool"].Spawn(zapperexplode, theCollision.transform.position, Quaternion.identity);
-				if (theCollision.gameObject.activeSelf == isactive)
+				if (theCollision.gameObject.activeSelf)
 				{
 					PoolManager.Pools["mainspawnpool"].Despawn(theCollision.gameObject.transform);
 				}
@@ -491,7 +487,7 @@ public class egg : MonoBehaviour
 				gm.health -= 1;
 				doeggtap();
 				springabulletblastx = PoolManager.Pools["explosionpool"].Spawn(springabulletblast, theCollision.transform.position, Quaternion.identity);
-				if (theCollision.gameObject.activeSelf == isactive)
+				if (theCollision.gameObject.activeSelf)
 				{
 					PoolManager.Pools["bullets"].Despawn(theCollision.gameObject.transform);
 				}
@@ -508,7 +504,7 @@ public class egg : MonoBehaviour
 				gm.health -= 1;
 				doeggtap();
 				springcmissleblastx = PoolManager.Pools["explosionpool"].Spawn(springcmissleblast, theCollision.transform.position, Quaternion.identity);
-				if (theCollision.gameObject.activeSelf == isactive)
+				if (theCollision.gameObject.activeSelf)
 				{
 					PoolManager.Pools["mainspawnpool"].Despawn(theCollision.gameObject.transform);
 				}
