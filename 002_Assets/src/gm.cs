@@ -435,9 +435,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
         if ((System.Boolean)UnityEngine.PlayerPrefs.HasKey((System.String)"ghiscore"))
             gm.ghiscore = (System.Int32)UnityEngine.PlayerPrefs.GetInt((System.String)"ghiscore");
         UnityEngine.Vector3 offs = this.topcamera.transform.position;
-        UnityEngine.Vector3 o16worldpos = this.topcamera.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)0, offs.y));
-        gm.screensize = o16worldpos.x;
-        gm.worldx = (System.Int32)o16worldpos.x * -1;
+        UnityEngine.Vector3 worldpos = this.topcamera.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)0, offs.y));
+        gm.screensize = worldpos.x;
+        gm.worldx = (System.Int32)worldpos.x * -1;
         UnityEngine.Application.targetFrameRate = (System.Int32)60;
         gm.instance = this;
         this.hidemenu();
@@ -450,12 +450,12 @@ public partial class gm : UnityEngine.MonoBehaviour {
         this.timeleft = (System.Single)this.updateInterval;
         gm.mainscript = UnityEngine.GameObject.FindWithTag((System.String)"gamemanager");
         UnityEngine.Vector3 offs1 = this.topcamera.transform.position;
-        UnityEngine.Vector3 o16worldpos1 = this.topcamera.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)0, offs1.y));
-        gm.screensize = o16worldpos1.x;
-        gm.worldx = (System.Int32)o16worldpos1.x * -1;
-        this.ground.transform.localScale = new UnityEngine.Vector3(o16worldpos1.x * -2, (float)4, (float)24.48);
+        UnityEngine.Vector3 worldpos1 = this.topcamera.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)0, offs1.y));
+        gm.screensize = worldpos1.x;
+        gm.worldx = (System.Int32)worldpos1.x * -1;
+        this.ground.transform.localScale = new UnityEngine.Vector3(worldpos1.x * -2, (float)4, (float)24.48);
         UnityEngine.Vector3 vector3 = this.ground2.transform.localScale;
-        float x = o16worldpos1.x * -2 + 4;
+        float x = worldpos1.x * -2 + 4;
         vector3.x = x;
         this.ground2.transform.localScale = vector3;
         UnityEngine.Vector3 vector4 = this.ground2.transform.localScale;
@@ -568,53 +568,53 @@ public partial class gm : UnityEngine.MonoBehaviour {
         }
         UnityEngine.Transform transform20 = this.levelnumberdisplay.transform;
         UnityEngine.Vector3 vector24 = transform20.position;
-        float x19 = o16worldpos1.x + (float)1.5;
+        float x19 = worldpos1.x + (float)1.5;
         vector24.x = x19;
         transform20.position = vector24;
         UnityEngine.Transform transform21 = this.framerate;
         UnityEngine.Vector3 vector25 = transform21.position;
-        float x20 = (System.Single)o16worldpos1.x * -1 - (float)1;
+        float x20 = (System.Single)worldpos1.x * -1 - (float)1;
         vector25.x = x20;
         transform21.position = vector25;
         UnityEngine.Transform transform22 = this.quittext.transform;
         UnityEngine.Vector3 vector26 = transform22.position;
-        float x21 = (System.Single)o16worldpos1.x * -1 - (float)1.5;
+        float x21 = (System.Single)worldpos1.x * -1 - (float)1.5;
         vector26.x = x21;
         transform22.position = vector26;
         UnityEngine.Transform transform23 = this.www.transform;
         UnityEngine.Vector3 vector27 = transform23.position;
-        float x22 = (System.Single)o16worldpos1.x * -1 - (float)3.7;
+        float x22 = (System.Single)worldpos1.x * -1 - (float)3.7;
         vector27.x = x22;
         transform23.position = vector27;
         UnityEngine.Transform transform24 = this.menuobj.transform;
         UnityEngine.Vector3 vector28 = transform24.position;
-        float x23 = o16worldpos1.x + (float)1;
+        float x23 = worldpos1.x + (float)1;
         vector28.x = x23;
         transform24.position = vector28;
         UnityEngine.Transform transform25 = this.earth.transform;
         UnityEngine.Vector3 vector29 = transform25.position;
-        float x24 = (System.Single)o16worldpos1.x * -1 - (float)7.6;
+        float x24 = (System.Single)worldpos1.x * -1 - (float)7.6;
         vector29.x = x24;
         transform25.position = vector29;
         UnityEngine.Transform transform26 = this.googleachieve.transform;
         UnityEngine.Vector3 vector30 = transform26.position;
-        float x25 = (System.Single)o16worldpos1.x * -1 - (float)5.4;
+        float x25 = (System.Single)worldpos1.x * -1 - (float)5.4;
         vector30.x = x25;
         transform26.position = vector30;
         UnityEngine.Transform transform27 = this.wall4;
         UnityEngine.Vector3 vector31 = transform27.position;
-        float x26 = (System.Single)o16worldpos1.x - (float)29.5;
+        float x26 = (System.Single)worldpos1.x - (float)29.5;
         vector31.x = x26;
         transform27.position = vector31;
         UnityEngine.Transform transform28 = this.wall2;
         UnityEngine.Vector3 vector32 = transform28.position;
-        float x27 = (System.Single)o16worldpos1.x * -1 + (float)29.5;
+        float x27 = (System.Single)worldpos1.x * -1 + (float)29.5;
         vector32.x = x27;
         transform28.position = vector32;
         this.theegg.position = new UnityEngine.Vector3((float)0, (float)-10, (float)0);
         UnityEngine.Transform transform29 = this.copyright;
         UnityEngine.Vector3 vector33 = transform29.position;
-        float x28 = (System.Single)o16worldpos1.x * -1 - (float)5;
+        float x28 = (System.Single)worldpos1.x * -1 - (float)5;
         vector33.x = x28;
         transform29.position = vector33;
         this.startmenu.SetActive(true);
@@ -627,9 +627,8 @@ public partial class gm : UnityEngine.MonoBehaviour {
             this.StartCoroutine(this.quit.doabove());
         if ((System.Boolean)(gm.galive == (System.Int32)1)) {
             this.timer += UnityEngine.Time.deltaTime;
-            System.Single str = this.timer;
-            str = UnityEngine.Mathf.Round((System.Single)((System.Single)((System.Single)str * 100))) / (float)100;
-            this.jj.text = ("" + str);
+            System.Single roundedtimer = UnityEngine.Mathf.Round(this.timer * 100) / (float)100;
+            this.jj.text = ("" + roundedtimer);
         }
         if (!((System.Boolean)(gm.power > 79)))
             gm.power += UnityEngine.Time.deltaTime * 5;
@@ -650,10 +649,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
         }
         if ((System.Boolean)(gm.gbuildlevel == (System.Int32)1)) {
             gm.gbuildlevel = (System.Int32)0;
-            System.Single str = (float)0.1;
-            UnityEngine.Vector3 localScale = this.laser.transform.localScale;
-            localScale.y = str;
-            this.laser.transform.localScale = localScale;
+            UnityEngine.Vector3 laserlocalScale = this.laser.transform.localScale;
+            laserlocalScale.y = (float)0.1;
+            this.laser.transform.localScale = laserlocalScale;
             this.laser.SetActive(false);
             this.laser2.SetActive(false);
             this.exp1.SetActive(false);
@@ -719,24 +717,18 @@ public partial class gm : UnityEngine.MonoBehaviour {
                 this.gtoastercamera.SetActive(false);
                 this.gsideCamera.SetActive(false);
                 if ((System.Boolean)!((System.Boolean)(this.theegg.position.x >= gm.screensize + 12))) {
-                    System.Single str1 = gm.screensize + (float)12;
-                    UnityEngine.Transform transform = this.gmainCamera.transform;
-                    UnityEngine.Vector3 vector = transform.position;
-                    vector.x = str1;
-                    transform.position = vector;
+                    UnityEngine.Vector3 gmainCameraposition = this.gmainCamera.transform.position;
+                    gmainCameraposition.x = gm.screensize + (float)12;
+                    this.gmainCamera.transform.position = gmainCameraposition;
                 }
                 if ((System.Boolean)!((System.Boolean)(this.theegg.position.x <= gm.screensize * -1 - 12))) {
-                    System.Single str2 = (System.Single)gm.screensize * -1 - (float)12;
-                    UnityEngine.Transform transform1 = this.gmainCamera.transform;
-                    UnityEngine.Vector3 vector1 = transform1.position;
-                    vector1.x = str2;
-                    transform1.position = vector1;
+                    UnityEngine.Vector3 gmainCameraposition = this.gmainCamera.transform.position;
+                    gmainCameraposition.x = (System.Single)gm.screensize * -1 - (float)12;
+                    this.gmainCamera.transform.position = gmainCameraposition;
                 }
-                System.Int32 str3 = (System.Int32)(-18);
-                UnityEngine.Transform transform2 = this.gmainCamera.transform;
-                UnityEngine.Vector3 vector2 = transform2.position;
-                vector2.z = str3;
-                transform2.position = vector2;
+                UnityEngine.Vector3 cameraposition = this.gmainCamera.transform.position;
+                cameraposition.z = (System.Int32)(-18);
+                this.gmainCamera.transform.position = cameraposition;
                 this.camnum.text = "2";
             } else if ((System.Boolean)(view == (System.Int32)3)) {
                 this.gtopcamera.SetActive(false);
@@ -754,18 +746,14 @@ public partial class gm : UnityEngine.MonoBehaviour {
                 this.gtoastercamera.SetActive(false);
                 this.gsideCamera.SetActive(true);
                 if ((System.Boolean)!((System.Boolean)(this.theegg.position.x >= gm.screensize + 12))) {
-                    System.Single str4 = gm.screensize + (float)12;
-                    UnityEngine.Transform transform3 = this.gsideCamera.transform;
-                    UnityEngine.Vector3 vector3 = transform3.position;
-                    vector3.x = str4;
-                    transform3.position = vector3;
+                    UnityEngine.Vector3 gsideCameraposition = this.gsideCamera.transform.position;
+                    gsideCameraposition.x = gm.screensize + (float)12;
+                    this.gsideCamera.transform.position = gsideCameraposition;
                 }
                 if ((System.Boolean)!((System.Boolean)(this.theegg.position.x <= gm.screensize * -1 - 12))) {
-                    System.Single str5 = (System.Single)gm.screensize * -1 - (float)12;
-                    UnityEngine.Transform transform4 = this.gsideCamera.transform;
-                    UnityEngine.Vector3 vector4 = transform4.position;
-                    vector4.x = str5;
-                    transform4.position = vector4;
+                    UnityEngine.Vector3 gsideCameraposition = this.gsideCamera.transform.position;
+                    gsideCameraposition.x = (System.Single)gm.screensize * -1 - (float)12;
+                    this.gsideCamera.transform.position = gsideCameraposition;
                 }
                 this.camnum.text = "4";
             }
@@ -798,47 +786,31 @@ public partial class gm : UnityEngine.MonoBehaviour {
     }
     public virtual void setupbuttons() {
         if ((System.Boolean)(gm.joyposition == (System.Int32)1)) {
-            System.Single vector218loss = (System.Single)gm.worldx * -1 + (float)2.7;
-            UnityEngine.Transform transform218loss = this.bomb.transform;
-            UnityEngine.Vector3 vector218loss1 = transform218loss.position;
-            vector218loss1.x = vector218loss;
-            transform218loss.position = vector218loss1;
-            System.Int32 vector218lobb = (System.Int32)gm.worldx * -1 + (System.Int32)3;
-            UnityEngine.Transform transform219lobb = this.jump.transform;
-            UnityEngine.Vector3 vector219lobb = transform219lobb.position;
-            vector219lobb.x = vector218lobb;
-            transform219lobb.position = vector219lobb;
-            System.Int32 vector220victor2 = (System.Int32)gm.worldx - (System.Int32)3;
-            UnityEngine.Transform transform220victor3 = this.camerachange.transform;
-            UnityEngine.Vector3 vector220victor4 = transform220victor3.position;
-            vector220victor4.x = vector220victor2;
-            transform220victor3.position = vector220victor4;
-            System.Single vector222victor2 = (System.Single)gm.worldx - (float)3.2;
-            UnityEngine.Transform transform222victor3 = this.fireball.transform;
-            UnityEngine.Vector3 vector222victor4 = transform222victor3.position;
-            vector222victor4.x = vector222victor2;
-            transform222victor3.position = vector222victor4;
+            UnityEngine.Vector3 bombposition = this.bomb.transform.position;
+            bombposition.x = (System.Single)gm.worldx * -1 + (float)2.7;
+            this.bomb.transform.position = bombposition;
+            UnityEngine.Vector3 jumpposition = this.jump.transform.position;
+            jumpposition.x = (System.Int32)gm.worldx * -1 + (System.Int32)3;
+            this.jump.transform.position = jumpposition;
+            UnityEngine.Vector3 camerachangeposition = this.camerachange.transform.position;
+            camerachangeposition.x = (System.Int32)gm.worldx - (System.Int32)3;
+            this.camerachange.transform.position = camerachangeposition;
+            UnityEngine.Vector3 fireballposition = this.fireball.transform.position;
+            fireballposition.x = (System.Single)gm.worldx - (float)3.2;
+            this.fireball.transform.position = fireballposition;
         } else {
-            System.Single vector223gank2 = (System.Single)gm.worldx - (float)3.3;
-            UnityEngine.Transform transform223gank3 = this.bomb.transform;
-            UnityEngine.Vector3 vector223gank4 = transform223gank3.position;
-            vector223gank4.x = vector223gank2;
-            transform223gank3.position = vector223gank4;
-            System.Single vector223gun = (System.Single)gm.worldx - (float)3;
-            UnityEngine.Transform transform224gun2 = this.jump.transform;
-            UnityEngine.Vector3 vector224gun3 = transform224gun2.position;
-            vector224gun3.x = vector223gun;
-            transform224gun2.position = vector224gun3;
-            System.Int32 vector225y = (System.Int32)gm.worldx * -1 + (System.Int32)3;
-            UnityEngine.Transform transform225y2 = this.camerachange.transform;
-            UnityEngine.Vector3 vector225y3 = transform225y2.position;
-            vector225y3.x = vector225y;
-            transform225y2.position = vector225y3;
-            System.Single vector225gunner2 = (System.Single)gm.worldx * -1 + (float)2.2;
-            UnityEngine.Transform transform226gunner3 = this.fireball.transform;
-            UnityEngine.Vector3 vector226gunner4 = transform226gunner3.position;
-            vector226gunner4.x = vector225gunner2;
-            transform226gunner3.position = vector226gunner4;
+            UnityEngine.Vector3 bombposition = this.bomb.transform.position;
+            bombposition.x = (System.Single)gm.worldx - (float)3.3;
+            this.bomb.transform.position = bombposition;
+            UnityEngine.Vector3 jumpposition = this.jump.transform.position;
+            jumpposition.x = (System.Single)gm.worldx - (float)3;
+            this.jump.transform.position = jumpposition;
+            UnityEngine.Vector3 camerachangeposition = this.camerachange.transform.position;
+            camerachangeposition.x = (System.Int32)gm.worldx * -1 + (System.Int32)3;
+            this.camerachange.transform.position = camerachangeposition;
+            UnityEngine.Vector3 fireballposition = this.fireball.transform.position;
+            fireballposition.x = (System.Single)gm.worldx * -1 + (float)2.2;
+            this.fireball.transform.position = fireballposition;
         }
     }
     public virtual void showmenu() {
@@ -857,49 +829,33 @@ public partial class gm : UnityEngine.MonoBehaviour {
         if ((System.Boolean)(gm.joyposition == (System.Int32)1)) {
             this.joyfire2.SetActive(true);
             this.joymove2.SetActive(true);
-            System.Single vector226victor2 = (System.Single)gm.worldx * -1 + (float)2.7;
-            UnityEngine.Transform transform226victor3 = this.bomb.transform;
-            UnityEngine.Vector3 vector227victor4 = transform226victor3.position;
-            vector227victor4.x = vector226victor2;
-            transform226victor3.position = vector227victor4;
-            System.Int32 vector227swatter2 = (System.Int32)gm.worldx * -1 + (System.Int32)3;
-            UnityEngine.Transform transform227swatter3 = this.jump.transform;
-            UnityEngine.Vector3 vector227swatter4 = transform227swatter3.position;
-            vector227swatter4.x = vector227swatter2;
-            transform227swatter3.position = vector227swatter4;
-            System.Int32 vector227swop2 = (System.Int32)gm.worldx - (System.Int32)3;
-            UnityEngine.Transform transform228swop3 = this.camerachange.transform;
-            UnityEngine.Vector3 vector229swop4 = transform228swop3.position;
-            vector229swop4.x = vector227swop2;
-            transform228swop3.position = vector229swop4;
-            System.Single vector229swamp2 = (System.Single)gm.worldx - (float)3.2;
-            UnityEngine.Transform transform229swamp3 = this.fireball.transform;
-            UnityEngine.Vector3 vector230swamp4 = transform229swamp3.position;
-            vector230swamp4.x = vector229swamp2;
-            transform229swamp3.position = vector230swamp4;
+            UnityEngine.Vector3 bombposition = this.bomb.transform.position;
+            bombposition.x = (System.Single)gm.worldx * -1 + (float)2.7;
+            this.bomb.transform.position = bombposition;
+            UnityEngine.Vector3 jumpposition = this.jump.transform.position;
+            jumpposition.x = (System.Int32)gm.worldx * -1 + (System.Int32)3;
+            this.jump.transform.position = jumpposition;
+            UnityEngine.Vector3 camerachangeposition = this.camerachange.transform.position;
+            camerachangeposition.x = (System.Int32)gm.worldx - (System.Int32)3;
+            this.camerachange.transform.position = camerachangeposition;
+            UnityEngine.Vector3 fireballposition = this.fireball.transform.position;
+            fireballposition.x = (System.Single)gm.worldx - (float)3.2;
+            this.fireball.transform.position = fireballposition;
         } else {
             this.joyfire.SetActive(true);
             this.joymove.SetActive(true);
-            System.Single vector230horror2 = (System.Single)gm.worldx - (float)3.3;
-            UnityEngine.Transform transform230horror3 = this.bomb.transform;
-            UnityEngine.Vector3 vector231horror4 = transform230horror3.position;
-            vector231horror4.x = vector230horror2;
-            transform230horror3.position = vector231horror4;
-            System.Int32 vector231horro2 = (System.Int32)gm.worldx - (System.Int32)3;
-            UnityEngine.Transform transform232horro3 = this.jump.transform;
-            UnityEngine.Vector3 vector232horro4 = transform232horro3.position;
-            vector232horro4.x = vector231horro2;
-            transform232horro3.position = vector232horro4;
-            System.Single vector232horrible2 = (System.Single)gm.worldx * -1 + (float)3;
-            UnityEngine.Transform transform233horrible3 = this.camerachange.transform;
-            UnityEngine.Vector3 vector233horrible4 = transform233horrible3.position;
-            vector233horrible4.x = vector232horrible2;
-            transform233horrible3.position = vector233horrible4;
-            System.Single vector233horrible2 = (System.Single)gm.worldx * -1 + (float)2.2;
-            UnityEngine.Transform transform234horrible3 = this.fireball.transform;
-            UnityEngine.Vector3 vector234horrible4 = transform234horrible3.position;
-            vector234horrible4.x = vector233horrible2;
-            transform234horrible3.position = vector234horrible4;
+            UnityEngine.Vector3 bombposition = this.bomb.transform.position;
+            bombposition.x = (System.Single)gm.worldx - (float)3.3;
+            this.bomb.transform.position = bombposition;
+            UnityEngine.Vector3 jumpposition = this.jump.transform.position;
+            jumpposition.x = (System.Int32)gm.worldx - (System.Int32)3;
+            this.jump.transform.position = jumpposition;
+            UnityEngine.Vector3 camerachangeposition = this.camerachange.transform.position;
+            camerachangeposition.x = (System.Single)gm.worldx * -1 + (float)3;
+            this.camerachange.transform.position = camerachangeposition;
+            UnityEngine.Vector3 fireballposition = this.fireball.transform.position;
+            fireballposition.x = (System.Single)gm.worldx * -1 + (float)2.2;
+            this.fireball.transform.position = fireballposition;
         }
         if ((System.Boolean)(gm.weaponlist[(System.Int32)0] == (System.Int32)1))
             this.wep1.SetActive(true);
@@ -912,73 +868,57 @@ public partial class gm : UnityEngine.MonoBehaviour {
         {
             System.Int32 weapon = (System.Int32)gm.selectedweapon;
             if ((System.Boolean)(weapon == (System.Int32)1)) {
-                System.Single vector234swain2 = (float)0.65;
-                UnityEngine.Color vector235swain3 = this.wep1.renderer.material.color;
-                vector235swain3.a = vector234swain2;
-                this.wep1.renderer.material.color = vector235swain3;
-                System.Single vector235swindler2 = (float)0.25;
-                UnityEngine.Color vector236swindler3 = this.wep2.renderer.material.color;
-                vector236swindler3.a = vector235swindler2;
-                this.wep2.renderer.material.color = vector236swindler3;
-                System.Single vector236swindler2 = (float)0.25;
-                UnityEngine.Color vector237swindler3 = this.wep3.renderer.material.color;
-                vector237swindler3.a = vector236swindler2;
-                this.wep3.renderer.material.color = vector237swindler3;
-                System.Single vector237sympton2 = (float)0.25;
-                UnityEngine.Color vector238sympton3 = this.wep4.renderer.material.color;
-                vector238sympton3.a = vector237sympton2;
-                this.wep4.renderer.material.color = vector238sympton3;
+                UnityEngine.Color wep1color = this.wep1.renderer.material.color;
+                wep1color.a = (float)0.65;
+                this.wep1.renderer.material.color = wep1color;
+                UnityEngine.Color wep2color = this.wep2.renderer.material.color;
+                wep2color.a = (float)0.25;
+                this.wep2.renderer.material.color = wep2color;
+                UnityEngine.Color wep3color = this.wep3.renderer.material.color;
+                wep3color.a = (float)0.25;
+                this.wep3.renderer.material.color = wep3color;
+                UnityEngine.Color wep4color = this.wep4.renderer.material.color;
+                wep4color.a = (float)0.25;
+                this.wep4.renderer.material.color = wep4color;
             } else if ((System.Boolean)(weapon == (System.Int32)2)) {
-                System.Single vector237symphony2 = (float)0.25;
-                UnityEngine.Color vector238symphony3 = this.wep1.renderer.material.color;
-                vector238symphony3.a = vector237symphony2;
-                this.wep1.renderer.material.color = vector238symphony3;
-                System.Single vector238swagger2 = (float)0.65;
-                UnityEngine.Color vector239swagger3 = this.wep2.renderer.material.color;
-                vector239swagger3.a = vector238swagger2;
-                this.wep2.renderer.material.color = vector239swagger3;
-                System.Single vector239taint2 = (float)0.25;
-                UnityEngine.Color vector240taint3 = this.wep3.renderer.material.color;
-                vector240taint3.a = vector239taint2;
-                this.wep3.renderer.material.color = vector240taint3;
-                System.Single vector239tainted2 = (float)0.25;
-                UnityEngine.Color vector240tainted3 = this.wep4.renderer.material.color;
-                vector240tainted3.a = vector239tainted2;
-                this.wep4.renderer.material.color = vector240tainted3;
+                UnityEngine.Color wep1color = this.wep1.renderer.material.color;
+                wep1color.a = (float)0.25;
+                this.wep1.renderer.material.color = wep1color;
+                UnityEngine.Color wep2color = this.wep2.renderer.material.color;
+                wep2color.a = (float)0.65;
+                this.wep2.renderer.material.color = wep2color;
+                UnityEngine.Color wep3color = this.wep3.renderer.material.color;
+                wep3color.a = (float)0.25;
+                this.wep3.renderer.material.color = wep3color;
+                UnityEngine.Color wep4color = this.wep4.renderer.material.color;
+                wep4color.a = (float)0.25;
+                this.wep4.renderer.material.color = wep4color;
             } else if ((System.Boolean)(weapon == (System.Int32)3)) {
-                System.Single vector240tattolo2 = (float)0.25;
-                UnityEngine.Color vector241tattolo3 = this.wep1.renderer.material.color;
-                vector241tattolo3.a = vector240tattolo2;
-                this.wep1.renderer.material.color = vector241tattolo3;
-                System.Single vector241gananer2 = (float)0.25;
-                UnityEngine.Color vector242gananer3 = this.wep2.renderer.material.color;
-                vector242gananer3.a = vector241gananer2;
-                this.wep2.renderer.material.color = vector242gananer3;
-                System.Single vector242gangbuster2 = (float)0.65;
-                UnityEngine.Color vector243gangbuster3 = this.wep3.renderer.material.color;
-                vector243gangbuster3.a = vector242gangbuster2;
-                this.wep3.renderer.material.color = vector243gangbuster3;
-                System.Single vector243gangrene2 = (float)0.25;
-                UnityEngine.Color vector244gangrene3 = this.wep4.renderer.material.color;
-                vector244gangrene3.a = vector243gangrene2;
-                this.wep4.renderer.material.color = vector244gangrene3;
+                UnityEngine.Color wep1color = this.wep1.renderer.material.color;
+                wep1color.a = (float)0.25;
+                this.wep1.renderer.material.color = wep1color;
+                UnityEngine.Color wep2color = this.wep2.renderer.material.color;
+                wep2color.a = (float)0.25;
+                this.wep2.renderer.material.color = wep2color;
+                UnityEngine.Color wep3color = this.wep3.renderer.material.color;
+                wep3color.a = (float)0.65;
+                this.wep3.renderer.material.color = wep3color;
+                UnityEngine.Color wep4color = this.wep4.renderer.material.color;
+                wep4color.a = (float)0.25;
+                this.wep4.renderer.material.color = wep4color;
             } else if ((System.Boolean)(weapon == (System.Int32)4)) {
-                System.Single vector244gangster2 = (float)0.25;
-                UnityEngine.Color vector245gangster3 = this.wep1.renderer.material.color;
-                vector245gangster3.a = vector244gangster2;
-                this.wep1.renderer.material.color = vector245gangster3;
-                System.Single vector245gansta2 = (float)0.25;
-                UnityEngine.Color vector246gansta3 = this.wep2.renderer.material.color;
-                vector246gansta3.a = vector245gansta2;
-                this.wep2.renderer.material.color = vector246gansta3;
-                System.Single vector246gantlet2 = (float)0.25;
-                UnityEngine.Color vector247gantlet3 = this.wep3.renderer.material.color;
-                vector247gantlet3.a = vector246gantlet2;
-                this.wep3.renderer.material.color = vector247gantlet3;
-                System.Single vector247gap2 = (float)0.65;
-                UnityEngine.Color vector248gap3 = this.wep4.renderer.material.color;
-                vector248gap3.a = vector247gap2;
-                this.wep4.renderer.material.color = vector248gap3;
+                UnityEngine.Color wep1color = this.wep1.renderer.material.color;
+                wep1color.a = (float)0.25;
+                this.wep1.renderer.material.color = wep1color;
+                UnityEngine.Color wep2color = this.wep2.renderer.material.color;
+                wep2color.a = (float)0.25;
+                this.wep2.renderer.material.color = wep2color;
+                UnityEngine.Color wep3color = this.wep3.renderer.material.color;
+                wep3color.a = (float)0.25;
+                this.wep3.renderer.material.color = wep3color;
+                UnityEngine.Color wep4color = this.wep4.renderer.material.color;
+                wep4color.a = (float)0.65;
+                this.wep4.renderer.material.color = wep4color;
             }
         }
     }
@@ -999,22 +939,18 @@ public partial class gm : UnityEngine.MonoBehaviour {
         gm.weaponlist[(System.Int32)1] = (System.Int32)0;
         gm.weaponlist[(System.Int32)2] = (System.Int32)0;
         gm.weaponlist[(System.Int32)3] = (System.Int32)0;
-        System.Single vector248zorn = (float)0.65;
-        UnityEngine.Color vector249zorn1 = this.wep1.renderer.material.color;
-        vector249zorn1.a = vector248zorn;
-        this.wep1.renderer.material.color = vector249zorn1;
-        System.Single vector248zounds = (float)0.25;
-        UnityEngine.Color vector249zounds = this.wep2.renderer.material.color;
-        vector249zounds.a = vector248zounds;
-        this.wep2.renderer.material.color = vector249zounds;
-        System.Single vector249donkey = (float)0.25;
-        UnityEngine.Color vector250donkey = this.wep3.renderer.material.color;
-        vector250donkey.a = vector249donkey;
-        this.wep3.renderer.material.color = vector250donkey;
-        System.Single vector250donn = (float)0.25;
-        UnityEngine.Color vector251donn = this.wep4.renderer.material.color;
-        vector251donn.a = vector250donn;
-        this.wep4.renderer.material.color = vector251donn;
+        UnityEngine.Color wep1color = this.wep1.renderer.material.color;
+        wep1color.a = (float)0.65;
+        this.wep1.renderer.material.color = wep1color;
+        UnityEngine.Color wep2color = this.wep2.renderer.material.color;
+        wep2color.a = (float)0.25;
+        this.wep2.renderer.material.color = wep2color;
+        UnityEngine.Color wep3color = this.wep3.renderer.material.color;
+        wep3color.a = (float)0.25;
+        this.wep3.renderer.material.color = wep3color;
+        UnityEngine.Color wep4color = this.wep4.renderer.material.color;
+        wep4color.a = (float)0.25;
+        this.wep4.renderer.material.color = wep4color;
         gm.mod1[(System.Int32)0] = (System.Int32)0;
         gm.mod1[(System.Int32)1] = (System.Int32)0;
         gm.mod1[(System.Int32)2] = (System.Int32)0;
@@ -1046,10 +982,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
             this.tmchain.text = "0";
         else {
             this.tmchain.text = ("" + gm.gchainscore);
-            System.Single vector251hooky = (float)1;
-            UnityEngine.Color vector252hooky = this.chainobj.renderer.material.color;
-            vector252hooky.a = vector251hooky;
-            this.chainobj.renderer.material.color = vector252hooky;
+            UnityEngine.Color chainobjcolor = this.chainobj.renderer.material.color;
+            chainobjcolor.a = (float)1;
+            this.chainobj.renderer.material.color = chainobjcolor;
             if ((System.Boolean)((System.Boolean)(gm.gchainscore > gm.glevelchain)))
                 gm.glevelchain = (System.Int32)gm.gchainscore;
             System.Int32 chain = (System.Int32)gm.gchainscore;
@@ -1090,10 +1025,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
         }
     }
     public virtual void spawnasteroid(System.Object position,System.Object rotation,System.Object size,System.Object height) {
-        System.Object str21 = (System.Object)size;
-        if ((System.Boolean)System.Object.Equals((System.Object)str21,(System.Object)(float)1.6))
+        if ((System.Boolean)System.Object.Equals(size,(System.Object)(float)1.6))
             gm.globalasteroidhealth = (System.Int32)4;
-        else if ((System.Boolean)System.Object.Equals((System.Object)str21,(System.Object)(float).8))
+        else if ((System.Boolean)System.Object.Equals(size,(System.Object)(float).8))
             gm.globalasteroidhealth = (System.Int32)2;
         UnityEngine.Transform asteroidone = (UnityEngine.Transform)PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn((UnityEngine.Transform)this.asteroid, (UnityEngine.Vector3)position, (UnityEngine.Quaternion)rotation);
         UnityEngine.Transform asteroidtwo = (UnityEngine.Transform)PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn((UnityEngine.Transform)this.asteroid, (UnityEngine.Vector3)position, (UnityEngine.Quaternion)rotation);
@@ -1101,18 +1035,15 @@ public partial class gm : UnityEngine.MonoBehaviour {
         asteroidone.transform.localScale = new UnityEngine.Vector3((System.Single)((System.Single)size), (System.Single)((System.Single)size), (System.Single)((System.Single)size));
         asteroidtwo.transform.localScale = new UnityEngine.Vector3((System.Single)((System.Single)size), (System.Single)((System.Single)size), (System.Single)((System.Single)size));
         asteroidthree.transform.localScale = new UnityEngine.Vector3((System.Single)((System.Single)size), (System.Single)((System.Single)size), (System.Single)((System.Single)size));
-        System.Object vector251 = height;
-        UnityEngine.Vector3 vector253 = asteroidone.position;
-        vector253.y = (System.Single)vector251;
-        asteroidone.position = vector253;
-        vector251 = height;
-        UnityEngine.Vector3 vector254 = asteroidtwo.position;
-        vector254.y = (System.Single)vector251;
-        asteroidtwo.position = vector254;
-        vector251 = height;
-        UnityEngine.Vector3 vector255 = asteroidthree.position;
-        vector255.y = (System.Single)vector251;
-        asteroidthree.position = vector255;
+        UnityEngine.Vector3 asteroidoneposition = asteroidone.position;
+        asteroidoneposition.y = (System.Single)height;
+        asteroidone.position = asteroidoneposition;
+        UnityEngine.Vector3 asteroidtwoposition = asteroidtwo.position;
+        asteroidtwoposition.y = (System.Single)height;
+        asteroidtwo.position = asteroidtwoposition;
+        UnityEngine.Vector3 asteroidthreeposition = asteroidthree.position;
+        asteroidthreeposition.y = (System.Single)height;
+        asteroidthree.position = asteroidthreeposition;
     }
     public virtual void updatemancount() {
         System.Array eggies = (System.Array)null;
@@ -1123,11 +1054,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
             this.mancount.SetActive(true);
             UnityEngine.TextMesh textMesh = (UnityEngine.TextMesh)this.mancount.GetComponent<UnityEngine.TextMesh>();
             textMesh.text = ("" + gm.glives);
-            System.Single vector264 = (System.Single)gm.worldx * -1 + (float)9.2;
-            UnityEngine.Transform transform254 = this.mancount.transform;
-            UnityEngine.Vector3 vector266 = transform254.position;
-            vector266.x = vector264;
-            transform254.position = vector266;
+            UnityEngine.Vector3 mancountposition = this.mancount.transform.position;
+            mancountposition.x = (System.Single)gm.worldx * -1 + (float)9.2;
+            this.mancount.transform.position = mancountposition;
         } else {
             this.mancount.SetActive(false);
         }
@@ -1136,9 +1065,8 @@ public partial class gm : UnityEngine.MonoBehaviour {
             while ((System.Boolean)(shown < gm.glives - 1 && shown < 5)) {
                 UnityEngine.Vector3 vector3 = new UnityEngine.Vector3((float)((System.Single)gm.worldx * -1 + 4 + shown), (float)0.1, (float)12.35);
                 UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.eggmancount, vector3, UnityEngine.Quaternion.identity);
-                System.Int32 vector264 = (System.Int32)180;
                 UnityEngine.Vector3 angles = transform.eulerAngles;
-                angles.y = vector264;
+                angles.y = (System.Int32)180;
                 transform.eulerAngles = angles;
                 ++shown;
             }
@@ -1147,35 +1075,25 @@ public partial class gm : UnityEngine.MonoBehaviour {
     public virtual void resetcamera() {
         System.Int32 view = (System.Int32)gm.camview;
         if ((System.Boolean)(view == (System.Int32)1)) {
-            System.Int32 vector268 = (System.Int32)51;
-            UnityEngine.Transform transform303 = this.gmainCamera.transform;
-            UnityEngine.Vector3 vector270 = transform303.position;
-            vector270.y = vector268;
-            transform303.position = vector270;
+            UnityEngine.Vector3 gmainCameraposition = this.gmainCamera.transform.position;
+            gmainCameraposition.y = (System.Int32)51;
+            this.gmainCamera.transform.position = gmainCameraposition;
             this.camnum.text = "1";
         } else if ((System.Boolean)(view == (System.Int32)2)) {
-            System.Int32 vector269 = (System.Int32)0;
-            UnityEngine.Transform transform304 = this.gmainCamera.transform;
-            UnityEngine.Vector3 vector271 = transform304.position;
-            vector271.x = vector269;
-            transform304.position = vector271;
-            System.Int32 vector270 = (System.Int32)(-18);
-            UnityEngine.Transform transform305 = this.gmainCamera.transform;
-            UnityEngine.Vector3 vector272 = transform305.position;
-            vector272.z = vector270;
-            transform305.position = vector272;
+            UnityEngine.Vector3 gmainCameraposition = this.gmainCamera.transform.position;
+            gmainCameraposition.x = (System.Int32)0;
+            this.gmainCamera.transform.position = gmainCameraposition;
+            gmainCameraposition = this.gmainCamera.transform.position;
+            gmainCameraposition.z = (System.Int32)(-18);
+            this.gmainCamera.transform.position = gmainCameraposition;
             this.camnum.text = "2";
         } else if ((System.Boolean)(view == (System.Int32)3)) {
-            System.Int32 vector271 = (System.Int32)0;
-            UnityEngine.Transform transform306 = this.gfollowcamera.transform;
-            UnityEngine.Vector3 vector273 = transform306.position;
-            vector273.x = vector271;
-            transform306.position = vector273;
-            System.Int32 vector272 = (System.Int32)(-12);
-            UnityEngine.Transform transform307 = this.gfollowcamera.transform;
-            UnityEngine.Vector3 vector274 = transform307.position;
-            vector274.z = vector272;
-            transform307.position = vector274;
+            UnityEngine.Vector3 gfollowcameraposition = this.gfollowcamera.transform.position;
+            gfollowcameraposition.x = (System.Int32)0;
+            this.gfollowcamera.transform.position = gfollowcameraposition;
+            gfollowcameraposition = this.gfollowcamera.transform.position;
+            gfollowcameraposition.z = (System.Int32)(-12);
+            this.gfollowcamera.transform.position = gfollowcameraposition;
             System.Single rotationx = (float)57.47763;
             UnityEngine.Transform transform308 = this.gfollowcamera.transform;
             UnityEngine.Vector3 angles = transform308.eulerAngles;
@@ -1183,11 +1101,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
             transform308.eulerAngles = angles;
             this.camnum.text = "3";
         } else if ((System.Boolean)(view == (System.Int32)4)) {
-            System.Int32 vector274 = (System.Int32)0;
-            UnityEngine.Transform transform309 = this.gsideCamera.transform;
-            UnityEngine.Vector3 vector275 = transform309.position;
-            vector275.x = vector274;
-            transform309.position = vector275;
+            UnityEngine.Vector3 gsideCameraposition = this.gsideCamera.transform.position;
+            gsideCameraposition.x = (System.Int32)0;
+            this.gsideCamera.transform.position = gsideCameraposition;
             this.camnum.text = "4";
         }
     }
@@ -1201,11 +1117,9 @@ public partial class gm : UnityEngine.MonoBehaviour {
         this.laser.SetActive(false);
         this.laser2.SetActive(false);
         gm.globalasteroidhealth = (System.Int32)8;
-        System.Single vector275 = (float)0.1;
-        UnityEngine.Transform transform310 = this.laser.transform;
-        UnityEngine.Vector3 vector277 = transform310.localScale;
-        vector277.y = vector275;
-        transform310.localScale = vector277;
+        UnityEngine.Vector3 laserlocalScale = this.laser.transform.localScale;
+        laserlocalScale.y = (float)0.1;
+        this.laser.transform.localScale = laserlocalScale;
         this.bulletshieldobj.SetActive(false);
         gm.bulletshieldval = (System.Int32)0;
         this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.gameoversound, (float)1);
@@ -1454,8 +1368,8 @@ public partial class gm : UnityEngine.MonoBehaviour {
                 this.x = xpos + (float)UnityEngine.Random.Range(xrange1, xrange2);
                 this.y = ypos + (float)UnityEngine.Random.Range(yrange1, yrange2);
                 this.z = zpos + (float)UnityEngine.Random.Range(zrange1, zrange2);
-                UnityEngine.Vector3 o16laservec1 = new UnityEngine.Vector3((float)this.x, (float)this.y, (float)this.z);
-                UnityEngine.Transform deadcube27 = (UnityEngine.Transform)PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn(thing, o16laservec1, UnityEngine.Quaternion.identity);
+                UnityEngine.Vector3 position = new UnityEngine.Vector3(this.x, this.y, this.z);
+                PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn(thing, position, UnityEngine.Quaternion.identity);
                 ++made;
             }
         } else {
@@ -1468,8 +1382,8 @@ public partial class gm : UnityEngine.MonoBehaviour {
                 else
                     this.y = thing.localScale.y / (float)2 + ypos + (float)UnityEngine.Random.Range(yrange1, yrange2);
                 this.z = zpos + (float)UnityEngine.Random.Range(zrange1, zrange2);
-                UnityEngine.Vector3 o24laservec = new UnityEngine.Vector3((float)this.x, (float)this.y, (float)this.z);
-                UnityEngine.Transform o24laser = (UnityEngine.Transform)PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn(thing, o24laservec, UnityEngine.Quaternion.identity);
+                UnityEngine.Vector3 position = new UnityEngine.Vector3(this.x, this.y, this.z);
+                PathologicalGames.PoolManager.Pools[(System.String)"mainspawnpool"].Spawn(thing, position, UnityEngine.Quaternion.identity);
                 ++made;
             }
         }
