@@ -14,33 +14,29 @@ public class bomb : MonoBehaviour
 
 	public virtual void Awake ()
 	{
-		float a = 0.6f;
-		Color me = this.renderer.material.color;
-		float meh = me.a = a;
-		this.renderer.material.color = me;
+		Color color = this.renderer.material.color;
+		color.a = 0.6f;
+		this.renderer.material.color = color;
 	}
 
 	public virtual void FixedUpdate ()
 	{
 		if (!(gm.power < 20)) {
-			float a = 0.6f;
-			Color meh = this.renderer.material.color;
-			float god = meh.a = a;
-			this.renderer.material.color = meh;
+			Color color = this.renderer.material.color;
+			color.a = 0.6f;
+			this.renderer.material.color = color;
 		} else {
-			float b = 0.2f;
-			Color poes = this.renderer.material.color;
-			float fart = poes.a = b;
-			this.renderer.material.color = poes;
+			Color color = this.renderer.material.color;
+			color.a = 0.2f;
+			this.renderer.material.color = color;
 		}
 	}
 
 	public virtual void On_TouchStart (Gesture gesture)
 	{
-		int a = (int) 1;
-		Color me = this.renderer.material.color;
-		float meh = me.a = a;
-		this.renderer.material.color = me;
+		Color color = this.renderer.material.color;
+		color.a = 1;
+		this.renderer.material.color = color;
 		if (gm.galive == 0)
 			return;
 		
@@ -56,15 +52,13 @@ public class bomb : MonoBehaviour
 	public virtual void On_TouchUp (Gesture gesture)
 	{
 		if (!(gm.power < 20)) {
-			float a = 0.6f;
-			Color me = this.renderer.material.color;
-			float meh = me.a = a;
-			this.renderer.material.color = me;
+			Color color = this.renderer.material.color;
+			color.a = 0.6f;
+			this.renderer.material.color = color;
 		} else {
-			float b = 0.2f;
-			Color poes = this.renderer.material.color;
-			float fart = poes.a = b;
-			this.renderer.material.color = poes;
+			Color color = this.renderer.material.color;
+			color.a = 0.2f;
+			this.renderer.material.color = color;
 		}
 	}
 

@@ -11,31 +11,26 @@ public class bonus : MonoBehaviour
 
 	public virtual void OnSpawned ()
 	{
-		float a = 1f;
-		Color me = this.renderer.material.color;
-		float meh = me.a = a;
-		this.renderer.material.color = me;
-		float fart = this.transform.position.z + 1;
-		var poes = this.transform.position;
-		var shit = poes.z = fart;
-		this.transform.position = poes;
+		Color color = this.renderer.material.color;
+		color.a = 1f;
+		this.renderer.material.color = color;
+		var position = this.transform.position;
+		position.z = this.transform.position.z + 1;
+		this.transform.position = position;
 	}
 
 	public virtual void FixedUpdate ()
 	{
-		float a = this.renderer.material.color.a - 0.02f;
-		Color me = this.renderer.material.color;
-		float meh = me.a = a;
-		this.renderer.material.color = me;
-		float fart = this.transform.position.z + 0.02f;
-		var poes = this.transform.position;
-		var shit = poes.z = fart;
-		this.transform.position = poes;
+		Color color = this.renderer.material.color;
+		color.a = this.renderer.material.color.a - 0.02f;
+		this.renderer.material.color = color;
+		var position = this.transform.position;
+		position.z = this.transform.position.z + 0.02f;
+		this.transform.position = position;
 		if (!(this.renderer.material.color.a > 0)) {
-			float b = 1f;
-			Color poes2 = this.renderer.material.color;
-			float fart2 = poes2.a = b;
-			this.renderer.material.color = poes2;
+			color = this.renderer.material.color;
+			color.a = 1f;
+			this.renderer.material.color = color;
 			if (this.gameObject.activeInHierarchy)
 				PathologicalGames.PoolManager.Pools ["mainspawnpool"].Despawn (this.transform);
 		}

@@ -19,10 +19,9 @@ public GameObject rightpointer;
 
 public void On_TouchStart(Gesture gesture) { 
     
-    int g12 = 1;
 
 	Color c = renderer.material.color;
-	c.a = g12;
+	c.a = 1;
 	renderer.material.color = c;
 }
 
@@ -42,11 +41,10 @@ rightpointer.SetActive(false);
 audio.PlayOneShot(clickysound,0.5f);
 fadecover.SetActive(true);
 
-    int g12 = 1;
 
 
     Color fc = fadecover.renderer.material.color;
-    fc.a = g12;
+    fc.a = 1;
     fadecover.renderer.material.color = fc;
 
 yield return null;
@@ -60,13 +58,12 @@ gm.instance.hidemenu();
     gm.instance.doopendemo();
 }
 
-float h12 = 0.6f;
 
 
 
 
 	Color c = renderer.material.color;
-	c.a = h12;
+	c.a = 0.6f;
 	renderer.material.color = c;
 
 }
@@ -80,11 +77,6 @@ if(gm.opendemo == 1){
 fadecover.SetActive(true);
 startmenu.SetActive(false);
 
-float j2;
-
-
-
-j2 = 0.0f;
 audio.PlayOneShot(quitsound);
 
 		
@@ -92,11 +84,10 @@ audio.PlayOneShot(quitsound);
 		for (float t1 = 0; t1 < 1.0f; t1 += 0.1f) {
 
 
-float g12 = t1;
 
 
 Color fc = fadecover.renderer.material.color;
-fc.a = g12;
+fc.a = t1;
 fadecover.renderer.material.color = fc;
 
 yield return new WaitForSeconds(0.033f);
@@ -115,11 +106,10 @@ leftpointer.SetActive(false);
 rightpointer.SetActive(false);
 fadecover.SetActive(true);
 
-    int g12 = 1;
 
 
     Color fc = fadecover.renderer.material.color;
-    fc.a = g12;
+    fc.a = 1;
     fadecover.renderer.material.color = fc;
 
 yield return null;
@@ -136,13 +126,12 @@ gm.instance.hidemenu();
 
 }
 
-float j12 = 0.6f;
 
 
 
 
 	Color c = renderer.material.color;
-	c.a = j12;
+	c.a = 0.6f;
 	renderer.material.color = c;
 
 

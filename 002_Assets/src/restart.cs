@@ -12,11 +12,10 @@ public GameObject fadecover;
 public GameObject bulletshield;
 
 public void Start() {
-    float g12 = 0.5f;
 
 
 	Color c = renderer.material.color;
-	c.a = g12;
+	c.a = 0.5f;
 	renderer.material.color = c;
 }
 
@@ -24,10 +23,9 @@ public void Start() {
 
 public void On_TouchStart(Gesture gesture) {
 	
-	int g12 = 1;
 
 	Color c = renderer.material.color;
-	c.a = g12;
+	c.a = 1;
 	renderer.material.color = c;
 
 
@@ -40,11 +38,10 @@ public void On_TouchStart(Gesture gesture) {
 public void On_TouchUp(Gesture gesture) {
 
 
-    float h12 = 0.6f;
 
 
 	Color c = renderer.material.color;
-	c.a = h12;
+	c.a = 0.6f;
 	renderer.material.color = c;
 
 (gm.mainscript.GetComponent(typeof(gm)) as gm).hidemainmenu();

@@ -22,19 +22,16 @@ public void Start() {
 public void On_TouchStart(Gesture gesture) {
     GameObject[] a;
  	
-	int b = 1;
 
 	Color c = renderer.material.color;
-	c.a = b;
+	c.a = 1;
 	renderer.material.color = c;
 
 
-	int f = 1;
 
- 	f = 1;
  	
 	c = renderer.material.color;
-	c.a = f;
+	c.a = 1;
 	renderer.material.color = c;
 
 audio.PlayOneShot(menuclick,0.5f);
@@ -93,11 +90,10 @@ hiscore.SetActive(false);
 }
 
 public void On_TouchUp(Gesture gesture) {
-    float c12 = 0.6f;
 
 
 	Color c = renderer.material.color;
-	c.a = c12;
+	c.a = 0.6f;
 	renderer.material.color = c;
 
 

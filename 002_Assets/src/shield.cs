@@ -64,21 +64,19 @@ else if(gm.opendemo == 1) _transform.localScale = new Vector3(12,12,12);
 }
 
 public IEnumerator OnCollisionEnter(Collision theCollision) {
-float g12 = 0.8f;
 	string a = theCollision.gameObject.tag;
 	if ((a == "springcmissle")||(a == "springabullet")||(a == "bananabomb")||(a == "springbbomb")) {
 
     Color c = renderer.material.color;
-    c.a = g12;
+    c.a = 0.8f;
     renderer.material.color = c;
 
 
     yield return new WaitForSeconds(0.07f);
 
- int h12 = 1;
 
     c = renderer.material.color;
-    c.a = h12;
+    c.a = 1;
     renderer.material.color = c;
 
 }

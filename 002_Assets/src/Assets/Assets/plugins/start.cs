@@ -46,10 +46,8 @@ public class start : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		float num = 0.75f;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = num2 = num;
+		color.a = 0.75f;
 		base.renderer.material.color = color;
 	}
 
@@ -60,36 +58,24 @@ public class start : MonoBehaviour
 		flashlight.SetActive(false);
 		gm.ghiscore = 0;
 
-		float num;
-		float num2;
-		float num3;
 		Vector3 vector;
 		TextMesh component;
-		float num4;
 		float num5;
 		
 		if (PlayerPrefs.HasKey("ghiscore"))
 		{
 			gm.ghiscore = PlayerPrefs.GetInt("ghiscore");
-			num = gm.worldx * -1f + 1.2f;
 			vector = averagerating.transform.position;
-			float num10;
-			vector.x = num10 = num;
+			vector.x = gm.worldx * -1f + 1.2f;
 			averagerating.transform.position = vector;
-			num2 = gm.worldx * -1f + 1.2f;
 			vector = averageratingdisplay.transform.position;
-			float num11;
-			vector.x = num11 = num2;
+			vector.x = gm.worldx * -1f + 1.2f;
 			averageratingdisplay.transform.position = vector;
-			num3 = gm.worldx * -1f + 1.2f;
 			vector = hiscore.transform.position;
-			float num12;
-			vector.x = num12 = num3;
+			vector.x = gm.worldx * -1f + 1.2f;
 			hiscore.transform.position = vector;
-			num4 = gm.worldx * -1f + 1.2f;
 			vector = hiscoredisplay.transform.position;
-			float num13;
-			vector.x = num13 = num4;
+			vector.x = gm.worldx * -1f + 1.2f;
 			hiscoredisplay.transform.position = vector;
 		}
 		component = (TextMesh)hiscoredisplay.GetComponent(typeof(TextMesh));
@@ -143,10 +129,8 @@ public class start : MonoBehaviour
 		healthbar.SetActive(true);
 		healthbar.renderer.material.SetFloat("_Cutoff", 1f);
 		levelnumberdisplay.SetActive(false);
-		int num = 1;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = (float)(num2 = num);
+		color.a = 1;
 		base.renderer.material.color = color;
 		if (gm.opendemo == 1)
 		{
@@ -156,10 +140,8 @@ public class start : MonoBehaviour
 	
 	public virtual void On_TouchUp(Gesture gesture)
 	{
-		float num = 0.75f;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = num2 = num;
+		color.a = 0.75f;
 		base.renderer.material.color = color;
 	}
 	
@@ -172,10 +154,8 @@ public class start : MonoBehaviour
 		f = 0;
 		while (f < 1)
 		{
-			float num = f;
 			Color color = fadecover.renderer.material.color;
-			float num2;
-			color.a = num2 = num;
+			color.a = f;
 			fadecover.renderer.material.color = color;
 			yield return new WaitForSeconds(0.033f);
 			f += 0.04f;

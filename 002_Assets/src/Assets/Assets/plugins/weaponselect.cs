@@ -20,10 +20,8 @@ public class weaponselect : MonoBehaviour
 	
 	public virtual void On_TouchStart(Gesture gesture)
 	{
-		int num = 1;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = num2 = num;
+		color.a = 1;
 		base.renderer.material.color = color;
 		audio.PlayOneShot(clickysound, 1f);
 	}

@@ -8,19 +8,15 @@ public class www : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		float num = 0.7f;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = num2 = num;
+		color.a = 0.7f;
 		base.renderer.material.color = color;
 	}
 	
 	public virtual void On_TouchStart(Gesture gesture)
 	{
-		int num = 1;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = num2 = num;
+		color.a = 1;
 		base.renderer.material.color = color;
 	}
 	
@@ -28,10 +24,8 @@ public class www : MonoBehaviour
 	{
 		audio.PlayOneShot(clickysound, 0.7f);
 		Application.OpenURL("http://www.gamestudio.example");
-		float num = 0.7f;
 		Color color = base.renderer.material.color;
-		float num2;
-		color.a = num2 = num;
+		color.a = 0.7f;
 		base.renderer.material.color = color;
 	}
 	
