@@ -22,8 +22,8 @@ public class banana : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter (Collider theCollision)
 	{
-		var gg = theCollision.gameObject.tag;
-		switch (gg) {
+		var colliderTag = theCollision.gameObject.tag;
+		switch (colliderTag) {
 		case "bullet1":
 		case "bullet2":
 		case "bullet3":
@@ -46,7 +46,7 @@ public class banana : MonoBehaviour
 
 	public virtual void OnSpawned ()
 	{
-		this.rr = (float) UnityEngine.Random.Range (20, 60);
+		this.rr = UnityEngine.Random.Range (20, 60);
 		this.foundegg = GameObject.FindWithTag ("egg");
 		gm.gbadguys++;
 		this.rr /= 10f;
@@ -60,7 +60,7 @@ public class banana : MonoBehaviour
 		float a = Vector3.Distance (this.foundegg.transform.position, this._transform.position);
 		this.transform.LookAt (this.foundegg.transform);
 		if (!(a < 24))
-			this._transform.position = Vector3.MoveTowards (this._transform.position, this.foundegg.transform.position, (float) 4 * gm.speed * Time.deltaTime);
+			this._transform.position = Vector3.MoveTowards (this._transform.position, this.foundegg.transform.position, 4 * gm.speed * Time.deltaTime);
 		if (!(this._transform.position.y >= -10) && this.gameObject.activeInHierarchy) {
 			gm.gdeadguys++;
 			if (gm.gdeadguys == gm.gbadguys)

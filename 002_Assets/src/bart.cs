@@ -11,13 +11,13 @@ public class bart : MonoBehaviour
 
 	public bart ()
 	{
-		this.a = (int) 1;
-		this.rr = (int) 1;
+		this.a = 1;
+		this.rr = 1;
 	}
 
 	public virtual void OnSpawned ()
 	{
-		this.rr = (int) 12;
+		this.rr = 12;
 		gm.gbadguys++;
 		this._transform = this.transform;
 	}
@@ -25,7 +25,7 @@ public class bart : MonoBehaviour
 	public virtual void FixedUpdate ()
 	{
 		this._transform.Translate (Vector3.forward * this.rr * Time.deltaTime);
-		if (!(this._transform.position.x < (float) gm.worldx * -1 - (float) 2) && !(this._transform.position.x > (float) gm.worldx + 2) && !(this._transform.position.z < -14.4f) && this._transform.position.z <= 14.4f) {
+		if (!(this._transform.position.x < gm.worldx * -1 - 2) && !(this._transform.position.x > gm.worldx + 2) && !(this._transform.position.z < -14.4f) && this._transform.position.z <= 14.4f) {
 		} else {
 			if (this.gameObject.activeInHierarchy) {
 				gm.gdeadguys++;

@@ -20,14 +20,14 @@ public class bigred : MonoBehaviour
 	public bigred ()
 	{
 		this.colors = new Color[2];
-		this.randomNumber = (int) 1;
+		this.randomNumber = 1;
 		this.myhealth = 16;
 	}
 
 	public virtual IEnumerator OnTriggerEnter (Collider theCollision)
 	{
-		var gg = theCollision.gameObject.tag;
-		switch (gg) {
+		var colliderTag = theCollision.gameObject.tag;
+		switch (colliderTag) {
 		case "bullet1":
 		case "bullet2":
 		case "bullet3":

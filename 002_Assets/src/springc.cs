@@ -26,13 +26,13 @@ public class springc : MonoBehaviour {
 	
 	public virtual IEnumerator OnTriggerEnter (Collider theCollision){
 
-		string rrt = theCollision.gameObject.tag;
+		string colliderTag = theCollision.gameObject.tag;
 	
 
 
 
 
-		switch (rrt)
+		switch (colliderTag)
 		{   
 
 

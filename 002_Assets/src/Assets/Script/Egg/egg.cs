@@ -201,7 +201,7 @@ public class egg : MonoBehaviour
 		{
 			float minx;
 			Vector3 minxpos;
-			minx = (float) (gm.worldx * -1 + 0.6f);
+			minx = gm.worldx * -1 + 0.6f;
 			minxpos = _transform.position;
 			minxpos.x = minx;
 			_transform.position = minxpos;
@@ -210,7 +210,7 @@ public class egg : MonoBehaviour
 		{
 			float maxx;
 			Vector3 maxxpos;
-			maxx = (float) (gm.worldx - 0.6f);
+			maxx = gm.worldx - 0.6f;
 			maxxpos = _transform.position;
 			maxxpos.x = maxx;
 			_transform.position = maxxpos;
@@ -219,7 +219,7 @@ public class egg : MonoBehaviour
 		{
 			float minz;
 			Vector3 minzpos;
-			minz = (float) (gm.worldz * -1 + 0.6f);
+			minz = gm.worldz * -1 + 0.6f;
 			minzpos = _transform.position;
 			minzpos.z = minz;
 			_transform.position = minzpos;
@@ -228,7 +228,7 @@ public class egg : MonoBehaviour
 		{
 			float maxz;
 			Vector3 maxzpos;
-			maxz = (float) (gm.worldz - 0.6f);
+			maxz = gm.worldz - 0.6f;
 			maxzpos = _transform.position;
 			maxzpos.z = maxz;
 			_transform.position = maxzpos;
@@ -241,7 +241,7 @@ public class egg : MonoBehaviour
 			maxypos = _transform.position;
 			maxypos.y = maxy;
 			_transform.position = maxypos;
-			rigidbody.velocity = new Vector3((float) 0, (float) 0, (float) 0);
+			rigidbody.velocity = new Vector3(0, 0, 0);
 		}
 		if (!(_transform.position.y >= -10))
 		{
@@ -256,11 +256,11 @@ public class egg : MonoBehaviour
 
 	public virtual IEnumerator droplight()
 	{
-		float i = (float)(1.0f);
-		while (i < (float)(6)) {
+		float i = 1.0f;
+		while (i < 6) {
 			gameObject.light.intensity = i;
 			yield return null;
-			i = (float)(((float)(i + (float)(0.5f))));
+			i = i + 0.5f;
 		}
 	}
 
@@ -279,11 +279,11 @@ public class egg : MonoBehaviour
 		}
 		float barheight;
 		Vector3 barscale;
-		barheight = (float) (gm.health);
+		barheight = gm.health;
 		barscale = healthbar.localScale;
 		barscale.y = barheight;
 		healthbar.localScale = barscale;
-		energyBar.renderer.material.SetFloat("_Cutoff", (float)((gm.health * 5) / 80));
+		energyBar.renderer.material.SetFloat("_Cutoff", (gm.health * 5) / 80);
 		if (gm.health == 4)
 		{
 			audio.PlayOneShot(healthlow, 1.0f);
@@ -404,7 +404,7 @@ public class egg : MonoBehaviour
 				}
 				if (bulletshield.activeInHierarchy)
 				{
-					bulletshield.transform.localEulerAngles = new Vector3((float)0, (float)0, (float)0);
+					bulletshield.transform.localEulerAngles = new Vector3(0, 0, 0);
 					yield return null;
 					bulletshield2.SetActive(true);
 					bulletshield4.SetActive(true);
@@ -681,7 +681,7 @@ public class egg : MonoBehaviour
 				}
 				gm.instance.dobonus(gm.bonusamount);
 				thebonus = PoolManager.Pools["mainspawnpool"].Spawn(bonus, _transform.position, Quaternion.identity);
-				thebonus.rotation = Quaternion.Euler(90, (float)0, 0);
+				thebonus.rotation = Quaternion.Euler(90, 0, 0);
 				bonustext = (TextMesh)thebonus.GetComponent(typeof(TextMesh));
 				bonustext.text = "" + gm.bonusamount;
 				break;
