@@ -4,7 +4,7 @@ using UnityEngine;
 public class asteroidfollow : MonoBehaviour {
 
 	public int myhealth = 8;
-	private float rr;
+	private float speed;
 
 	private GameObject foundegg;
 
@@ -20,14 +20,14 @@ public class asteroidfollow : MonoBehaviour {
 		myhealth = gm.globalasteroidhealth;
 		if(myhealth == 8){ _transform.localScale = new Vector3(2.4f,2.4f,2.4f); }
 
-		rr = Random.Range(20,40);
-		rr = rr/10;
+		speed = Random.Range(20,40);
+		speed = speed/10;
 	}
 
 	public virtual void FixedUpdate (){
 
 
-		_transform.position = Vector3.MoveTowards(_transform.position, foundegg.transform.position, (rr*gm.speed) * Time.deltaTime);
+		_transform.position = Vector3.MoveTowards(_transform.position, foundegg.transform.position, (speed*gm.speed) * Time.deltaTime);
 
 		if(_transform.position.y < -10){
 			if( gameObject.activeInHierarchy){
@@ -42,9 +42,9 @@ public class asteroidfollow : MonoBehaviour {
 	public virtual void OnTriggerEnter (Collider theCollision){
 
 
-		string rrt = theCollision.gameObject.tag;
+		string colliderTag = theCollision.gameObject.tag;
 
-		switch (rrt)
+		switch (colliderTag)
 		{
 			case "bullet1":
 			case "bullet2":
